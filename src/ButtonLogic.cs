@@ -862,9 +862,7 @@ public class ButtonLogic : MonoBehaviour
     /// </summary>
     public void ToggleMoreLayers()
     {
-        // rotation.z is a quaternion component between -1 and 1, not an angle. The added amount is
-        // therefore about 180 degrees plus a small fraction.
-        MoreLayersArrow.gameObject.transform.Rotate(0.0f, 0.0f, MoreLayersArrow.gameObject.transform.rotation.z + 180.0f);
+        MoreLayersArrow.gameObject.transform.Rotate(0.0f, 0.0f, 180.0f);
         if(isMoreDigestActive)
         {
             regionLogic.MoveAbdomenDigestiveLayers = false;
@@ -1284,8 +1282,7 @@ public class ButtonLogic : MonoBehaviour
                             HelpText[i].SetActive(false);
                         }
                     }
-                    // Entry 17 follows head buttons 12 to 14, and entry 18 follows 0 to 9. Buttons
-                    // 10 and 11 affect neither.
+                    // Entry 17 follows head buttons 12 to 14, and entry 18 follows 0 to 11.
                     for (int j = 0; j < regionLogic.HeadBottomButtonState.Count; j++)
                     {
                         if((j > 11) && (j < 15) && regionLogic.HeadBottomButtonState[j] == true)
@@ -1303,7 +1300,7 @@ public class ButtonLogic : MonoBehaviour
                             }
                             
                         }
-                        if((j <= 9) && (regionLogic.HeadBottomButtonState[j] == true))
+                        if((j <= 11) && (regionLogic.HeadBottomButtonState[j] == true))
                         {
                             if((i > 17) && (i <19))
                             {
