@@ -238,9 +238,6 @@ public class Scene
         Frames(1);
     }
 
-    /// <summary>The object of that name, or of that path "parent/child"; an active one where several are.</summary>
-    public GameObject Find(string name) => Find(name, "object", o => true, out _);
-
     public string Show(string name)
     {
         var o = Find(name, "object", _ => true, out var problem);
@@ -265,8 +262,9 @@ public class Scene
     public IEnumerable<string> Strokes() =>
         Draw.lines.Select((l, i) => $"stroke {i + 1}: {l.points2.Count + l.points3.Count} points, colour {Describe(l.color)}");
 
-    public static string Describe(Color c) => $"({c.r:0.##}, {c.g:0.##}, {c.b:0.##}, {c.a:0.##})";
+    static string Describe(Color c) => $"({c.r:0.##}, {c.g:0.##}, {c.b:0.##}, {c.a:0.##})";
 
+    /// <summary>The object of that name, or of that path "parent/child"; an active one where several are.</summary>
     GameObject Find(string name, string what, Func<GameObject, bool> usable, out string problem)
     {
         var path = name.Split('/').Select(s => s.Trim()).ToArray();

@@ -89,18 +89,15 @@ public class FullBodyTests : PlayerTest
         var models = scene.FullBodyModels;
         var button = Logic.bottomPanelbuttons[1];
         At(models.RibCagePos, models.RibCage);
-        Click("Rib Cage");
-        Frames();
-        Assert.False(Logic.FullBodyImages[1].gameObject.activeSelf);
-        Assert.Same(Logic.unpressedbutton, button.GetComponent<Image>().sprite);
-        Assert.Equal(Color.black, button.GetComponentInChildren<Text>().color);
-        At(models.RibCageOrigPos, models.RibCage);
-        Click("Rib Cage");
-        Frames();
-        Assert.True(Logic.FullBodyImages[1].gameObject.activeSelf);
-        Assert.Same(Logic.pressedButton, button.GetComponent<Image>().sprite);
-        Assert.Equal(Color.white, button.GetComponentInChildren<Text>().color);
-        At(models.RibCagePos, models.RibCage);
+        foreach (var (on, marker) in new[] { (false, models.RibCageOrigPos), (true, models.RibCagePos) })
+        {
+            Click("Rib Cage");
+            Frames();
+            Assert.Equal(on, Logic.FullBodyImages[1].gameObject.activeSelf);
+            Assert.Same(on ? Logic.pressedButton : Logic.unpressedbutton, button.GetComponent<Image>().sprite);
+            Assert.Equal(on ? Color.white : Color.black, button.GetComponentInChildren<Text>().color);
+            At(marker, models.RibCage);
+        }
     }
 
     [Fact]

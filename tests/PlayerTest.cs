@@ -20,8 +20,6 @@ public abstract class PlayerTest : IDisposable
 
     protected void Frames(int n = 400) => scene.Frames(n);
 
-    protected GameObject Obj(string name) => scene.Find(name) ?? throw new ArgumentException("no object " + name);
-
     /// <summary>The intro, then Enter.</summary>
     protected void Enter()
     {
