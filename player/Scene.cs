@@ -260,7 +260,7 @@ public class Scene
 
     /// <summary>One line for each line the Draw tool keeps.</summary>
     public IEnumerable<string> Strokes() =>
-        Draw.lines.Select((l, i) => $"stroke {i + 1}: {l.points2.Count + l.points3.Count} points, colour {Describe(l.color)}");
+        Draw.lines.Select((l, i) => $"stroke {i + 1}: {l.points3?.Count ?? l.points2.Count} points, colour {Describe(l.color)}");
 
     static string Describe(Color c) => $"({c.r:0.##}, {c.g:0.##}, {c.b:0.##}, {c.a:0.##})";
 

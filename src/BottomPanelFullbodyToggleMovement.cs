@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -27,11 +28,10 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
 
     public ButtonLogic FullBunny;
     /// <summary>
-    /// One slot is shared by all twelve moves. If two flags are active in the same frame, each
-    /// block overwrites the other's stored x, so neither is likely to match and both keep moving
-    /// until the blocks stop alternating.
+    /// The local position each model had on the previous frame, one slot per model, so models that
+    /// move in the same frames don't overwrite each other's value.
     /// </summary>
-    float moveBtnsTempPos;
+    Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
     /// <summary>
     /// Fraction-per-second factor for Lerp. Example: 5 at 60 fps gives t ≈ 0.083, so about 8% of
     /// the remaining distance is covered per frame. Lerp clamps t to 1, so a value of 60 or more at
@@ -78,24 +78,24 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
             Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperPos.transform.position, moveSpeed * Time.deltaTime);
             // Stop test: Lerp with t = moveSpeed * deltaTime covers only a fraction of the
             // remaining gap each frame, so the model never reaches the target exactly. The move
-            // ends when localPosition.x comes out identical to the previous frame's value, i.e.
-            // the step has become too small to change the float. The target itself is then
+            // ends when localPosition comes out identical to the model's previous frame value, i.e.
+            // the step has become too small to change the floats. The target itself is then
             // assigned.
-            if (Superficial.transform.localPosition.x == moveBtnsTempPos)
+            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
             {
                 MoveSuper = false;
                 // Snaps onto the exact anchor position, removing the small leftover gap that Lerp
                 // never closes.
                 Superficial.transform.position = SuperPos.transform.position;
-                // Resets the shared stored x to a value no model should ever have, so the next
-                // move cannot match a stale x on its first frame and stop at once.
-                moveBtnsTempPos = -1000000000;
+                // Resets the model's stored position to a value no model should ever have, so its
+                // next move cannot match a stale position on its first frame and stop at once.
+                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
             }
             if (MoveSuper == true)
             {
-                // Runs after the stop test, so the next frame compares against this frame's x.
+                // Runs after the stop test, so the next frame compares against this frame's position.
                 // Skipped once the flag has cleared, which keeps the reset value in place.
-                moveBtnsTempPos = Superficial.transform.localPosition.x;
+                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
             }
         }
 
@@ -106,30 +106,30 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
             Debug.Log("MOVE SUPER BACK");
             // Same easing as the forward move, but toward the resting anchor.
             Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Superficial.transform.localPosition.x == moveBtnsTempPos)
+            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
             {
                 MoveSuperBack = false;
                 Superficial.transform.position = SuperOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
             }
             if (MoveSuperBack == true)
             {
-                moveBtnsTempPos = Superficial.transform.localPosition.x;
+                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
             }
         }
         // Rib
         if (MoveRib)
         {
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCagePos.transform.position, moveSpeed * Time.deltaTime);
-            if (RibCage.transform.localPosition.x == moveBtnsTempPos)
+            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
             {
                 MoveRib = false;
                 RibCage.transform.position = RibCagePos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000;
             }
             if (MoveRib == true)
             {
-                moveBtnsTempPos = RibCage.transform.localPosition.x;
+                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
             }
         }
 
@@ -137,15 +137,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         if (MoveRibBack)
         {
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCageOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (RibCage.transform.localPosition.x == moveBtnsTempPos)
+            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
             {
                 MoveRibBack = false;
                 RibCage.transform.position = RibCageOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000;
             }
             if (MoveRibBack == true)
             {
-                moveBtnsTempPos = RibCage.transform.localPosition.x;
+                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
             }
         }
         // Respiratory
@@ -153,15 +153,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Respiratory.transform.localPosition.x == moveBtnsTempPos)
+            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
             {
                 MoveResp = false;
                 Respiratory.transform.position = RespPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000;
             }
             if (MoveResp == true)
             {
-                moveBtnsTempPos = Respiratory.transform.localPosition.x;
+                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
 
@@ -169,15 +169,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Respiratory.transform.localPosition.x == moveBtnsTempPos)
+            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
             {
                 MoveRespBack = false;
                 Respiratory.transform.position = RespOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000;
             }
             if (MoveRespBack == true)
             {
-                moveBtnsTempPos = Respiratory.transform.localPosition.x;
+                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
         // Digestive
@@ -185,15 +185,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestivePos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Digestive.transform.localPosition.x == moveBtnsTempPos)
+            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
             {
                 MoveDigest = false;
                 Digestive.transform.position = DigestivePos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000;
             }
             if (MoveDigest == true)
             {
-                moveBtnsTempPos = Digestive.transform.localPosition.x;
+                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
             }
         }
 
@@ -202,15 +202,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestiveOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Digestive.transform.localPosition.x == moveBtnsTempPos)
+            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
             {
                 MoveDigestBack = false;
                 Digestive.transform.position = DigestiveOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000;
             }
             if (MoveDigestBack == true)
             {
-                moveBtnsTempPos = Digestive.transform.localPosition.x;
+                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
             }
         }
         // FemaleUro
@@ -218,15 +218,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             FemaleUrogenital.transform.position = Vector3.Lerp(FemaleUrogenital.transform.position, FemaleUroPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (FemaleUrogenital.transform.localPosition.x == moveBtnsTempPos)
+            if (FemaleUrogenital.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(FemaleUrogenital))
             {
                 MoveFemaleUro = false;
                 FemaleUrogenital.transform.position = FemaleUroPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[FemaleUrogenital] = Vector3.one * -1000000000;
             }
             if (MoveFemaleUro == true)
             {
-                moveBtnsTempPos = FemaleUrogenital.transform.localPosition.x;
+                moveBtnsTempPos[FemaleUrogenital] = FemaleUrogenital.transform.localPosition;
             }
         }
         
@@ -234,15 +234,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             FemaleUrogenital.transform.position = Vector3.Lerp(FemaleUrogenital.transform.position, FemaleUroOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (FemaleUrogenital.transform.localPosition.x == moveBtnsTempPos)
+            if (FemaleUrogenital.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(FemaleUrogenital))
             {
                 MovefemaleUroBack = false;
                 FemaleUrogenital.transform.position = FemaleUroOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[FemaleUrogenital] = Vector3.one * -1000000000;
             }
             if (MovefemaleUroBack == true)
             {
-                moveBtnsTempPos = FemaleUrogenital.transform.localPosition.x;
+                moveBtnsTempPos[FemaleUrogenital] = FemaleUrogenital.transform.localPosition;
             }
         }
         // BodyCavity
@@ -250,15 +250,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {   
             Bodycavities.transform.position = Vector3.Lerp(Bodycavities.transform.position, BodyCavPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Bodycavities.transform.localPosition.x == moveBtnsTempPos)
+            if (Bodycavities.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Bodycavities))
             {
                 MoveBodyCav = false;
                 Bodycavities.transform.position = BodyCavPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Bodycavities] = Vector3.one * -1000000000;
             }
             if (MoveBodyCav == true)
             {
-                moveBtnsTempPos = Bodycavities.transform.localPosition.x;
+                moveBtnsTempPos[Bodycavities] = Bodycavities.transform.localPosition;
             }
         }
 
@@ -267,15 +267,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Bodycavities.transform.position = Vector3.Lerp(Bodycavities.transform.position, BodyCavOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Bodycavities.transform.localPosition.x == moveBtnsTempPos)
+            if (Bodycavities.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Bodycavities))
             {
                 MoveBodyCavBack = false;
                 Bodycavities.transform.position = BodyCavOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Bodycavities] = Vector3.one * -1000000000;
             }
             if (MoveBodyCavBack == true)
             {
-                moveBtnsTempPos = Bodycavities.transform.localPosition.x;
+                moveBtnsTempPos[Bodycavities] = Bodycavities.transform.localPosition;
             }
         }
     }

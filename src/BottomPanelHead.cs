@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -14,10 +15,10 @@ public class BottomPanelHead : MonoBehaviour
     public bool MoveSuper, MoveSuperBack, MoveLacrimalGlands, MoveLacrimalGlandsBack, MoveLacrimalDuct, MoveLacrimalDuctBack, MoveEyelid, MoveEyelidBack, MoveGlobe, MoveGlobeBack, MoveExtraMusc, MoveExtraMuscBack, MoveOribitalBlood, MoveOribitalBloodBack, MoveZygoBone, MoveZygoBoneBack, MoveTeeth, MoveTeethBack, MoveMandible, MoveMandibleBack, MoveMaxilla, MoveMaxillaBack, MoveHardarian, MoveHardarianBack;
     public Region region;
     /// <summary>
-    /// The x local position seen on the previous frame, shared by every structure. A move ends when
-    /// x is unchanged between two frames.
+    /// The local position each structure had on the previous frame, one value per structure. A
+    /// move ends when the position is unchanged between two frames.
     /// </summary>
-    float moveBtnsTempPos = 0;
+    Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
     /// <summary>
     /// Fraction factor for Lerp. With moveSpeed 5 at 50 fps, t = 5 * 0.02 = 0.1, so each frame
     /// covers 10% of the remaining gap. A gap of 1 becomes 0.9 after one frame and about 0.59 after
@@ -77,23 +78,21 @@ public class BottomPanelHead : MonoBehaviour
            // Lerp moves the structure a fixed fraction of the remaining distance each frame, so it
            // slows as it nears the target and never reaches it by interpolation alone.
            Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperPos.transform.position, moveSpeed * Time.deltaTime);
-            // Arrival test: x stopped changing since the last frame, because the step has become
-            // smaller than float precision. Only x is compared, so a structure whose markers
-            // differ only in y or z stops on its second frame, when x matches the value stored on
-            // the first.
-            if (Superficial.transform.localPosition.x == moveBtnsTempPos) {
+            // Arrival test: the position stopped changing since the last frame, because the step
+            // has become smaller than float precision.
+            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial)) {
                 MoveSuper = false;
                 // Snap to the exact marker, because the interpolation itself never lands on it.
                 Superficial.transform.position = SuperPos.transform.position;
-                // Set the shared value far from any scene coordinate, so the next move's first
+                // Set the structure's value far from any scene coordinate, so its next move's first
                 // frame cannot match it and end at once.
-                moveBtnsTempPos = -1000000000;
+                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
             }
-			// Record x only while still moving. If this ran after a stop, it would overwrite the
-			// value just set above.
+			// Record the position only while still moving. If this ran after a stop, it would
+			// overwrite the value just set above.
 			if (MoveSuper)
 			{
-				moveBtnsTempPos = Superficial.transform.localPosition.x;
+				moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
 			}
         }
         // Mirror of the forward move, aimed at the original marker. If both flags were set, both
@@ -102,15 +101,15 @@ public class BottomPanelHead : MonoBehaviour
         if (MoveSuperBack)
         {
 			Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Superficial.transform.localPosition.x == moveBtnsTempPos)
+            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
             {
 				MoveSuperBack = false;
 				Superficial.transform.position = SuperOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
             }
 			if (MoveSuperBack)
 			{
-				moveBtnsTempPos = Superficial.transform.localPosition.x;
+				moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
 			}
         }
 
@@ -118,29 +117,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveLacrimalGlands)
 		{
 			LacrimalGlands.transform.position = Vector3.Lerp(LacrimalGlands.transform.position, LacrimalGlandsPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalGlands.transform.localPosition.x == moveBtnsTempPos)
+            if (LacrimalGlands.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalGlands))
             {
 				MoveLacrimalGlands = false;
 				LacrimalGlands.transform.position = LacrimalGlandsPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[LacrimalGlands] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalGlands)
 			{
-				moveBtnsTempPos = LacrimalGlands.transform.localPosition.x;
+				moveBtnsTempPos[LacrimalGlands] = LacrimalGlands.transform.localPosition;
 			}
 		}
 		if (MoveLacrimalGlandsBack)
 		{
 			LacrimalGlands.transform.position = Vector3.Lerp(LacrimalGlands.transform.position, LacrimalGlandsOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalGlands.transform.localPosition.x == moveBtnsTempPos)
+            if (LacrimalGlands.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalGlands))
             {
 				MoveLacrimalGlandsBack = false;
 				LacrimalGlands.transform.position = LacrimalGlandsOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[LacrimalGlands] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalGlandsBack)
 			{
-				moveBtnsTempPos = LacrimalGlands.transform.localPosition.x;
+				moveBtnsTempPos[LacrimalGlands] = LacrimalGlands.transform.localPosition;
 			}
 		}
 
@@ -148,29 +147,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveLacrimalDuct)
 		{
 			LacrimalDuct.transform.position = Vector3.Lerp(LacrimalDuct.transform.position, LacrimalDuctPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalDuct.transform.localPosition.x == moveBtnsTempPos)
+            if (LacrimalDuct.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalDuct))
             {
 				MoveLacrimalDuct = false;
 				LacrimalDuct.transform.position = LacrimalDuctPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[LacrimalDuct] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalDuct)
 			{
-				moveBtnsTempPos = LacrimalDuct.transform.localPosition.x;
+				moveBtnsTempPos[LacrimalDuct] = LacrimalDuct.transform.localPosition;
 			}
 		}
 		if (MoveLacrimalDuctBack)
 		{
 			LacrimalDuct.transform.position = Vector3.Lerp(LacrimalDuct.transform.position, LacrimalDuctOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalDuct.transform.localPosition.x == moveBtnsTempPos)
+            if (LacrimalDuct.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalDuct))
             {
 				MoveLacrimalDuctBack = false;
 				LacrimalDuct.transform.position = LacrimalDuctOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[LacrimalDuct] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalDuctBack)
 			{
-				moveBtnsTempPos = LacrimalDuct.transform.localPosition.x;
+				moveBtnsTempPos[LacrimalDuct] = LacrimalDuct.transform.localPosition;
 			}
 		}
 
@@ -178,29 +177,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveEyelid)
 		{
 			thirdEyelid.transform.position = Vector3.Lerp(thirdEyelid.transform.position, thirdEyelidPos.transform.position, moveSpeed * Time.deltaTime);
-            if (thirdEyelid.transform.localPosition.x == moveBtnsTempPos)
+            if (thirdEyelid.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(thirdEyelid))
             {
 				MoveEyelid = false;
 				thirdEyelid.transform.position = thirdEyelidPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[thirdEyelid] = Vector3.one * -1000000000;
             }
 			if (MoveEyelid)
 			{
-				moveBtnsTempPos = thirdEyelid.transform.localPosition.x;
+				moveBtnsTempPos[thirdEyelid] = thirdEyelid.transform.localPosition;
 			}
 		}
 		if (MoveEyelidBack)
 		{
 			thirdEyelid.transform.position = Vector3.Lerp(thirdEyelid.transform.position, thirdEyelidOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (thirdEyelid.transform.localPosition.x == moveBtnsTempPos)
+            if (thirdEyelid.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(thirdEyelid))
             {
 				MoveEyelidBack = false;
 				thirdEyelid.transform.position = thirdEyelidOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[thirdEyelid] = Vector3.one * -1000000000;
             }
 			if (MoveEyelidBack)
 			{
-				moveBtnsTempPos = thirdEyelid.transform.localPosition.x;
+				moveBtnsTempPos[thirdEyelid] = thirdEyelid.transform.localPosition;
 			}
 		}
 
@@ -208,29 +207,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveGlobe)
 		{
 			Globe.transform.position = Vector3.Lerp(Globe.transform.position, GlobePos.transform.position, moveSpeed * Time.deltaTime);
-            if (Globe.transform.localPosition.x == moveBtnsTempPos)
+            if (Globe.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Globe))
             {
 				MoveGlobe = false;
 				Globe.transform.position = GlobePos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Globe] = Vector3.one * -1000000000;
             }
 			if (MoveGlobe)
 			{
-				moveBtnsTempPos = Globe.transform.localPosition.x;
+				moveBtnsTempPos[Globe] = Globe.transform.localPosition;
 			}
 		}
 		if (MoveGlobeBack)
 		{
 			Globe.transform.position = Vector3.Lerp(Globe.transform.position, GlobeOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Globe.transform.localPosition.x == moveBtnsTempPos)
+            if (Globe.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Globe))
             {
 				MoveGlobeBack = false;
 				Globe.transform.position = GlobeOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Globe] = Vector3.one * -1000000000;
             }
 			if (MoveGlobeBack)
 			{
-				moveBtnsTempPos = Globe.transform.localPosition.x;
+				moveBtnsTempPos[Globe] = Globe.transform.localPosition;
 			}
 		}
 
@@ -238,29 +237,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveExtraMusc)
 		{
 			ExtraMuscles.transform.position = Vector3.Lerp(ExtraMuscles.transform.position, ExtraMusclesPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ExtraMuscles.transform.localPosition.x == moveBtnsTempPos)
+            if (ExtraMuscles.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ExtraMuscles))
             {
 				MoveExtraMusc = false;
 				ExtraMuscles.transform.position = ExtraMusclesPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[ExtraMuscles] = Vector3.one * -1000000000;
             }
 			if (MoveExtraMusc)
 			{
-				moveBtnsTempPos = ExtraMuscles.transform.localPosition.x;
+				moveBtnsTempPos[ExtraMuscles] = ExtraMuscles.transform.localPosition;
 			}
 		}
 		if (MoveExtraMuscBack)
 		{
 			ExtraMuscles.transform.position = Vector3.Lerp(ExtraMuscles.transform.position, ExtraMusclesOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ExtraMuscles.transform.localPosition.x == moveBtnsTempPos)
+            if (ExtraMuscles.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ExtraMuscles))
             {
 				MoveExtraMuscBack = false;
 				ExtraMuscles.transform.position = ExtraMusclesOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[ExtraMuscles] = Vector3.one * -1000000000;
             }
 			if (MoveExtraMuscBack)
 			{
-				moveBtnsTempPos = ExtraMuscles.transform.localPosition.x;
+				moveBtnsTempPos[ExtraMuscles] = ExtraMuscles.transform.localPosition;
 			}
 		}
 
@@ -268,15 +267,15 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveOribitalBlood)
 		{
 			OrbitalBloodVess.transform.position = Vector3.Lerp(OrbitalBloodVess.transform.position, OrbitalBloodVessPos.transform.position, moveSpeed * Time.deltaTime);
-            if (OrbitalBloodVess.transform.localPosition.x == moveBtnsTempPos)
+            if (OrbitalBloodVess.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(OrbitalBloodVess))
             {
 				MoveOribitalBlood = false;
 				OrbitalBloodVess.transform.position = OrbitalBloodVessPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[OrbitalBloodVess] = Vector3.one * -1000000000;
             }
 			if (MoveOribitalBlood)
 			{
-				moveBtnsTempPos = OrbitalBloodVess.transform.localPosition.x;
+				moveBtnsTempPos[OrbitalBloodVess] = OrbitalBloodVess.transform.localPosition;
 			}
 		}
 		if (MoveOribitalBloodBack)
@@ -284,15 +283,15 @@ public class BottomPanelHead : MonoBehaviour
 			// Logs each frame while the vessels return.
 			print("MOVE IT BACK!!!!!!");
 			OrbitalBloodVess.transform.position = Vector3.Lerp(OrbitalBloodVess.transform.position, OrbitalBloodVessOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (OrbitalBloodVess.transform.localPosition.x == moveBtnsTempPos)
+            if (OrbitalBloodVess.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(OrbitalBloodVess))
             {
 				MoveOribitalBloodBack = false;
 				OrbitalBloodVess.transform.position = OrbitalBloodVessOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[OrbitalBloodVess] = Vector3.one * -1000000000;
             }
 			if (MoveOribitalBloodBack)
 			{
-				moveBtnsTempPos = OrbitalBloodVess.transform.localPosition.x;
+				moveBtnsTempPos[OrbitalBloodVess] = OrbitalBloodVess.transform.localPosition;
 			}
 		}
 
@@ -300,29 +299,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveZygoBone)
 		{
 			ZygomaticBone.transform.position = Vector3.Lerp(ZygomaticBone.transform.position, ZygomaticBonePos.transform.position, moveSpeed * Time.deltaTime);
-            if (ZygomaticBone.transform.localPosition.x == moveBtnsTempPos)
+            if (ZygomaticBone.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ZygomaticBone))
             {
 				MoveZygoBone = false;
 				ZygomaticBone.transform.position = ZygomaticBonePos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[ZygomaticBone] = Vector3.one * -1000000000;
             }
 			if (MoveZygoBone)
 			{
-				moveBtnsTempPos = ZygomaticBone.transform.localPosition.x;
+				moveBtnsTempPos[ZygomaticBone] = ZygomaticBone.transform.localPosition;
 			}
 		}
 		if (MoveZygoBoneBack)
 		{
 			ZygomaticBone.transform.position = Vector3.Lerp(ZygomaticBone.transform.position, ZygomaticBoneOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ZygomaticBone.transform.localPosition.x == moveBtnsTempPos)
+            if (ZygomaticBone.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ZygomaticBone))
             {
 				MoveZygoBoneBack = false;
 				ZygomaticBone.transform.position = ZygomaticBoneOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[ZygomaticBone] = Vector3.one * -1000000000;
             }
 			if (MoveZygoBoneBack)
 			{
-				moveBtnsTempPos = ZygomaticBone.transform.localPosition.x;
+				moveBtnsTempPos[ZygomaticBone] = ZygomaticBone.transform.localPosition;
 			}
 		}
 
@@ -330,29 +329,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveTeeth)
 		{
 			Teeth.transform.position = Vector3.Lerp(Teeth.transform.position, TeethPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Teeth.transform.localPosition.x == moveBtnsTempPos)
+            if (Teeth.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Teeth))
             {
 				MoveTeeth = false;
 				Teeth.transform.position = TeethPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Teeth] = Vector3.one * -1000000000;
             }
 			if (MoveTeeth)
 			{
-				moveBtnsTempPos = Teeth.transform.localPosition.x;
+				moveBtnsTempPos[Teeth] = Teeth.transform.localPosition;
 			}
 		}
 		if (MoveTeethBack)
 		{
 			Teeth.transform.position = Vector3.Lerp(Teeth.transform.position, TeethOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Teeth.transform.localPosition.x == moveBtnsTempPos)
+            if (Teeth.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Teeth))
             {
 				MoveTeethBack = false;
 				Teeth.transform.position = TeethOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Teeth] = Vector3.one * -1000000000;
             }
 			if (MoveTeethBack)
 			{
-				moveBtnsTempPos = Teeth.transform.localPosition.x;
+				moveBtnsTempPos[Teeth] = Teeth.transform.localPosition;
 			}
 		}
 
@@ -360,29 +359,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveMandible)
 		{
 			Mandible.transform.position = Vector3.Lerp(Mandible.transform.position, MandiblePos.transform.position, moveSpeed * Time.deltaTime);
-			if (Mandible.transform.localPosition.x == moveBtnsTempPos)
+			if (Mandible.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mandible))
 			{
 				MoveMandible = false;
 				Mandible.transform.position = MandiblePos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Mandible] = Vector3.one * -1000000000;
             }
 			if (MoveMandible)
 			{
-				moveBtnsTempPos = Mandible.transform.localPosition.x;
+				moveBtnsTempPos[Mandible] = Mandible.transform.localPosition;
 			}
 		}
 		if (MoveMandibleBack)
 		{
 			Mandible.transform.position = Vector3.Lerp(Mandible.transform.position, MandibleOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Mandible.transform.localPosition.x == moveBtnsTempPos)
+            if (Mandible.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mandible))
             {
 				MoveMandibleBack = false;
 				Mandible.transform.position = MandibleOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Mandible] = Vector3.one * -1000000000;
             }
 			if (MoveMandibleBack)
 			{
-				moveBtnsTempPos = Mandible.transform.localPosition.x;
+				moveBtnsTempPos[Mandible] = Mandible.transform.localPosition;
 			}
 		}
 
@@ -390,29 +389,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveMaxilla)
 		{
 			Maxilla.transform.position = Vector3.Lerp(Maxilla.transform.position, MaxillaPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Maxilla.transform.localPosition.x == moveBtnsTempPos)
+            if (Maxilla.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Maxilla))
             {
 				MoveMaxilla = false;
 				Maxilla.transform.position = MaxillaPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Maxilla] = Vector3.one * -1000000000;
             }
 			if (MoveMaxilla)
 			{
-				moveBtnsTempPos = Maxilla.transform.localPosition.x;
+				moveBtnsTempPos[Maxilla] = Maxilla.transform.localPosition;
 			}
 		}
 		if (MoveMaxillaBack)
 		{
 			Maxilla.transform.position = Vector3.Lerp(Maxilla.transform.position, MaxillaOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Maxilla.transform.localPosition.x == moveBtnsTempPos)
+            if (Maxilla.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Maxilla))
             {
 				MoveMaxillaBack = false;
 				Maxilla.transform.position = MaxillaOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Maxilla] = Vector3.one * -1000000000;
             }
 			if (MoveMaxillaBack)
 			{
-				moveBtnsTempPos = Maxilla.transform.localPosition.x;
+				moveBtnsTempPos[Maxilla] = Maxilla.transform.localPosition;
 			}
 		}
 
@@ -420,29 +419,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveHardarian)
 		{
 			Hardararian.transform.position = Vector3.Lerp(Hardararian.transform.position, HardararianPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Hardararian.transform.localPosition.x == moveBtnsTempPos)
+            if (Hardararian.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Hardararian))
             {
 				MoveHardarian = false;
 				Hardararian.transform.position = HardararianPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Hardararian] = Vector3.one * -1000000000;
             }
 			if (MoveHardarian)
 			{
-				moveBtnsTempPos = Hardararian.transform.localPosition.x;
+				moveBtnsTempPos[Hardararian] = Hardararian.transform.localPosition;
 			}
 		}
 		if (MoveHardarianBack)
 		{
 			Hardararian.transform.position = Vector3.Lerp(Hardararian.transform.position, HardararianOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Hardararian.transform.localPosition.x == moveBtnsTempPos)
+            if (Hardararian.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Hardararian))
             {
 				MoveHardarianBack = false;
 				Hardararian.transform.position = HardararianOrigPos.transform.position;
-				moveBtnsTempPos = -1000000000;
+				moveBtnsTempPos[Hardararian] = Vector3.one * -1000000000;
             }
 			if (MoveHardarianBack)
 			{
-				moveBtnsTempPos = Hardararian.transform.localPosition.x;
+				moveBtnsTempPos[Hardararian] = Hardararian.transform.localPosition;
 			}
 		}
     }

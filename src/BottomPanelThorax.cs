@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -109,11 +110,10 @@ public class BottomPanelThorax : MonoBehaviour
 
 
     /// <summary>
-    /// Holds the local x a layer had on the previous frame, so Update can tell when the Lerp has
-    /// stopped making progress. A single field serves every layer. Within a frame, each active
-    /// block reads the value the block before it wrote.
+    /// Holds the local position each layer had on the previous frame, so Update can tell when the
+    /// Lerp has stopped making progress. Each layer has its own value.
     /// </summary>
-    private float moveBtnsTempPos;
+    private Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
 
     /// <summary>
     /// Multiplied by Time.deltaTime to give the Lerp fraction covered per frame. For example,
@@ -213,7 +213,8 @@ public class BottomPanelThorax : MonoBehaviour
 
         // Each block below follows one pattern. It moves a fixed fraction of the remaining
         // distance toward the target, which gives an ease-out that only gets close asymptotically.
-        // It then stops once the layer's local x equals the value stored on the previous frame.
+        // It then stops once the layer's local position equals its value stored on the previous
+        // frame.
         if (MoveSuper)
         {
 
@@ -222,26 +223,24 @@ public class BottomPanelThorax : MonoBehaviour
             Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperPos.transform.position, moveSpeed * Time.deltaTime);
 
             // An exact float comparison is used on purpose. It matches once the step size falls
-            // below float precision and x stops changing. Only x is tested. A target that differs
-            // from the current spot only in y or z leaves x unchanged, so the block stops on its
-            // second frame and the last line below snaps the layer there.
-            if (Superficial.transform.localPosition.x == moveBtnsTempPos)
+            // below float precision and the position stops changing.
+            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
             {
                 MoveSuper = false;
                 // Snaps the layer to the exact marker, because the Lerp alone never quite lands on
                 // it.
                 Superficial.transform.position = SuperPos.transform.position;
                 // This large negative sentinel keeps the next movement from matching on its first
-                // frame. A real local x is not expected to equal it.
-                moveBtnsTempPos = -1000000000f;
+                // frame. A real local position is not expected to equal it.
+                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000f;
             }
 
             // The flag is checked again because the block above may have just cleared it. The
-            // previous-x value is recorded only while the move is still running, so the reset
+            // previous position is recorded only while the move is still running, so the reset
             // sentinel survives.
             if (MoveSuper)
             {
-                moveBtnsTempPos = Superficial.transform.localPosition.x;
+                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
             }
         }
 
@@ -252,39 +251,38 @@ public class BottomPanelThorax : MonoBehaviour
 
             Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Superficial.transform.localPosition.x == moveBtnsTempPos)
+            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
             {
                 MoveSuperBack = false;
                 Superficial.transform.position = SuperOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000f;
             }
 
             if (MoveSuperBack)
             {
-                moveBtnsTempPos = Superficial.transform.localPosition.x;
+                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
             }
         }
 
 
 
 
-        // The remaining blocks repeat the same pattern, one per layer. They run in this fixed
-        // order every frame, which matters because they all share moveBtnsTempPos.
+        // The remaining blocks repeat the same pattern, one per layer.
         if (MoveRib)
         {
 
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCagePos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (RibCage.transform.localPosition.x == moveBtnsTempPos)
+            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
             {
                 MoveRib = false;
                 RibCage.transform.position = RibCagePos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000f;
             }
 
             if (MoveRib)
             {
-                moveBtnsTempPos = RibCage.transform.localPosition.x;
+                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
             }
         }
 
@@ -293,16 +291,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCageOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (RibCage.transform.localPosition.x == moveBtnsTempPos)
+            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
             {
                 MoveRibBack = false;
                 RibCage.transform.position = RibCageOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000f;
             }
 
             if (MoveRibBack)
             {
-                moveBtnsTempPos = RibCage.transform.localPosition.x;
+                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
             }
         }
 
@@ -313,16 +311,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Respiratory.transform.localPosition.x == moveBtnsTempPos)
+            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
             {
                 MoveResp = false;
                 Respiratory.transform.position = RespPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000f;
             }
 
             if (MoveResp)
             {
-                moveBtnsTempPos = Respiratory.transform.localPosition.x;
+                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
 
@@ -331,16 +329,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Respiratory.transform.localPosition.x == moveBtnsTempPos)
+            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
             {
                 MoveRespBack = false;
                 Respiratory.transform.position = RespOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000f;
             }
 
             if (MoveRespBack)
             {
-                moveBtnsTempPos = Respiratory.transform.localPosition.x;
+                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
 
@@ -350,16 +348,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestivePos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Digestive.transform.localPosition.x == moveBtnsTempPos)
+            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
             {
                 MoveDigest = false;
                 Digestive.transform.position = DigestivePos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000f;
             }
 
             if (MoveDigest)
             {
-                moveBtnsTempPos = Digestive.transform.localPosition.x;
+                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
             }
         }
 
@@ -368,16 +366,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestiveOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Digestive.transform.localPosition.x == moveBtnsTempPos)
+            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
             {
                 MoveDigestBack = false;
                 Digestive.transform.position = DigestiveOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000f;
             }
 
             if (MoveDigestBack)
             {
-                moveBtnsTempPos = Digestive.transform.localPosition.x;
+                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
             }
         }
 
@@ -388,16 +386,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             BodyCavity.transform.position = Vector3.Lerp(BodyCavity.transform.position, BodyCavPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (BodyCavity.transform.localPosition.x == moveBtnsTempPos)
+            if (BodyCavity.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(BodyCavity))
             {
                 MoveBodyCav = false;
                 BodyCavity.transform.position = BodyCavPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[BodyCavity] = Vector3.one * -1000000000f;
             }
 
             if (MoveBodyCav)
             {
-                moveBtnsTempPos = BodyCavity.transform.localPosition.x;
+                moveBtnsTempPos[BodyCavity] = BodyCavity.transform.localPosition;
             }
         }
 
@@ -406,16 +404,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             BodyCavity.transform.position = Vector3.Lerp(BodyCavity.transform.position, BodyCavOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (BodyCavity.transform.localPosition.x == moveBtnsTempPos)
+            if (BodyCavity.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(BodyCavity))
             {
                 MoveBodyCavBack = false;
                 BodyCavity.transform.position = BodyCavOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[BodyCavity] = Vector3.one * -1000000000f;
             }
 
             if (MoveBodyCavBack)
             {
-                moveBtnsTempPos = BodyCavity.transform.localPosition.x;
+                moveBtnsTempPos[BodyCavity] = BodyCavity.transform.localPosition;
             }
         }
 
@@ -425,16 +423,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Thymus.transform.position = Vector3.Lerp(Thymus.transform.position, ThymusPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Thymus.transform.localPosition.x == moveBtnsTempPos)
+            if (Thymus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Thymus))
             {
                 MoveThymus = false;
                 Thymus.transform.position = ThymusPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Thymus] = Vector3.one * -1000000000f;
             }
 
             if (MoveThymus)
             {
-                moveBtnsTempPos = Thymus.transform.localPosition.x;
+                moveBtnsTempPos[Thymus] = Thymus.transform.localPosition;
             }
         }
 
@@ -443,16 +441,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Thymus.transform.position = Vector3.Lerp(Thymus.transform.position, ThymusOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Thymus.transform.localPosition.x == moveBtnsTempPos)
+            if (Thymus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Thymus))
             {
                 MoveThymusBack = false;
                 Thymus.transform.position = ThymusOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Thymus] = Vector3.one * -1000000000f;
             }
 
             if (MoveThymusBack)
             {
-                moveBtnsTempPos = Thymus.transform.localPosition.x;
+                moveBtnsTempPos[Thymus] = Thymus.transform.localPosition;
             }
         }
 
@@ -461,16 +459,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Phrenic.transform.position = Vector3.Lerp(Phrenic.transform.position, PhrenicPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Phrenic.transform.localPosition.x == moveBtnsTempPos)
+            if (Phrenic.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Phrenic))
             {
                 MovePhrenic = false;
                 Phrenic.transform.position = PhrenicPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Phrenic] = Vector3.one * -1000000000f;
             }
 
             if (MovePhrenic)
             {
-                moveBtnsTempPos = Phrenic.transform.localPosition.x;
+                moveBtnsTempPos[Phrenic] = Phrenic.transform.localPosition;
             }
         }
 
@@ -479,16 +477,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Phrenic.transform.position = Vector3.Lerp(Phrenic.transform.position, PhrenicOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Phrenic.transform.localPosition.x == moveBtnsTempPos)
+            if (Phrenic.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Phrenic))
             {
                 MovePhrenicBack = false;
                 Phrenic.transform.position = PhrenicOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Phrenic] = Vector3.one * -1000000000f;
             }
 
             if (MovePhrenicBack)
             {
-                moveBtnsTempPos = Phrenic.transform.localPosition.x;
+                moveBtnsTempPos[Phrenic] = Phrenic.transform.localPosition;
             }
         }
 
@@ -497,16 +495,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartLungs.transform.position = Vector3.Lerp(HeartLungs.transform.position, HeartLungsPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartLungs.transform.localPosition.x == moveBtnsTempPos)
+            if (HeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartLungs))
             {
                 MoveHeartLungs = false;
                 HeartLungs.transform.position = HeartLungsPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[HeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartLungs)
             {
-                moveBtnsTempPos = HeartLungs.transform.localPosition.x;
+                moveBtnsTempPos[HeartLungs] = HeartLungs.transform.localPosition;
             }
         }
 
@@ -515,16 +513,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartLungs.transform.position = Vector3.Lerp(HeartLungs.transform.position, HeartLungsOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartLungs.transform.localPosition.x == moveBtnsTempPos)
+            if (HeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartLungs))
             {
                 MoveHeartLungsBack = false;
                 HeartLungs.transform.position = HeartLungsOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[HeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartLungsBack)
             {
-                moveBtnsTempPos = HeartLungs.transform.localPosition.x;
+                moveBtnsTempPos[HeartLungs] = HeartLungs.transform.localPosition;
             }
         }
 
@@ -534,16 +532,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecHeartLungs.transform.position = Vector3.Lerp(SecHeartLungs.transform.position, SecHeartLungsPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecHeartLungs.transform.localPosition.x == moveBtnsTempPos)
+            if (SecHeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecHeartLungs))
             {
                 MoveSecHeartLungs = false;
                 SecHeartLungs.transform.position = SecHeartLungsPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[SecHeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecHeartLungs)
             {
-                moveBtnsTempPos = SecHeartLungs.transform.localPosition.x;
+                moveBtnsTempPos[SecHeartLungs] = SecHeartLungs.transform.localPosition;
             }
         }
 
@@ -552,16 +550,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecHeartLungs.transform.position = Vector3.Lerp(SecHeartLungs.transform.position, SecHeartLungsOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecHeartLungs.transform.localPosition.x == moveBtnsTempPos)
+            if (SecHeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecHeartLungs))
             {
                 MoveSecHeartLungsBack = false;
                 SecHeartLungs.transform.position = SecHeartLungsOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[SecHeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecHeartLungsBack)
             {
-                moveBtnsTempPos = SecHeartLungs.transform.localPosition.x;
+                moveBtnsTempPos[SecHeartLungs] = SecHeartLungs.transform.localPosition;
             }
         }
 
@@ -571,16 +569,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Mediastinum.transform.position = Vector3.Lerp(Mediastinum.transform.position, MediastinumPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Mediastinum.transform.localPosition.x == moveBtnsTempPos)
+            if (Mediastinum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mediastinum))
             {
                 MoveMedi = false;
                 Mediastinum.transform.position = MediastinumPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Mediastinum] = Vector3.one * -1000000000f;
             }
 
             if (MoveMedi)
             {
-                moveBtnsTempPos = Mediastinum.transform.localPosition.x;
+                moveBtnsTempPos[Mediastinum] = Mediastinum.transform.localPosition;
             }
         }
 
@@ -589,16 +587,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Mediastinum.transform.position = Vector3.Lerp(Mediastinum.transform.position, MediastinumOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Mediastinum.transform.localPosition.x == moveBtnsTempPos)
+            if (Mediastinum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mediastinum))
             {
                 MoveMediBack = false;
                 Mediastinum.transform.position = MediastinumOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Mediastinum] = Vector3.one * -1000000000f;
             }
 
             if (MoveMediBack)
             {
-                moveBtnsTempPos = Mediastinum.transform.localPosition.x;
+                moveBtnsTempPos[Mediastinum] = Mediastinum.transform.localPosition;
             }
         }
 
@@ -608,16 +606,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartVessels.transform.position = Vector3.Lerp(HeartVessels.transform.position, HeartVesPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartVessels.transform.localPosition.x == moveBtnsTempPos)
+            if (HeartVessels.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartVessels))
             {
                 MoveHeartVes = false;
                 HeartVessels.transform.position = HeartVesPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[HeartVessels] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartVes)
             {
-                moveBtnsTempPos = HeartVessels.transform.localPosition.x;
+                moveBtnsTempPos[HeartVessels] = HeartVessels.transform.localPosition;
             }
         }
 
@@ -626,16 +624,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartVessels.transform.position = Vector3.Lerp(HeartVessels.transform.position, HeartVesOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartVessels.transform.localPosition.x == moveBtnsTempPos)
+            if (HeartVessels.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartVessels))
             {
                 MoveHeartVesBack = false;
                 HeartVessels.transform.position = HeartVesOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[HeartVessels] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartVesBack)
             {
-                moveBtnsTempPos = HeartVessels.transform.localPosition.x;
+                moveBtnsTempPos[HeartVessels] = HeartVessels.transform.localPosition;
             }
         }
 
@@ -644,16 +642,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Nerves.transform.position = Vector3.Lerp(Nerves.transform.position, NervesPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Nerves.transform.localPosition.x == moveBtnsTempPos)
+            if (Nerves.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Nerves))
             {
                 MoveNerves = false;
                 Nerves.transform.position = NervesPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Nerves] = Vector3.one * -1000000000f;
             }
 
             if (MoveNerves)
             {
-                moveBtnsTempPos = Nerves.transform.localPosition.x;
+                moveBtnsTempPos[Nerves] = Nerves.transform.localPosition;
             }
         }
 
@@ -662,16 +660,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Nerves.transform.position = Vector3.Lerp(Nerves.transform.position, NervesOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Nerves.transform.localPosition.x == moveBtnsTempPos)
+            if (Nerves.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Nerves))
             {
                 MoveNervesBack = false;
                 Nerves.transform.position = NervesOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Nerves] = Vector3.one * -1000000000f;
             }
 
             if (MoveNervesBack)
             {
-                moveBtnsTempPos = Nerves.transform.localPosition.x;
+                moveBtnsTempPos[Nerves] = Nerves.transform.localPosition;
             }
         }
 
@@ -680,16 +678,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             ArteryVein.transform.position = Vector3.Lerp(ArteryVein.transform.position, ArtVeinPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (ArteryVein.transform.localPosition.x == moveBtnsTempPos)
+            if (ArteryVein.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ArteryVein))
             {
                 MoveArtVein = false;
                 ArteryVein.transform.position = ArtVeinPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[ArteryVein] = Vector3.one * -1000000000f;
             }
 
             if (MoveArtVein)
             {
-                moveBtnsTempPos = ArteryVein.transform.localPosition.x;
+                moveBtnsTempPos[ArteryVein] = ArteryVein.transform.localPosition;
             }
         }
 
@@ -698,16 +696,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             ArteryVein.transform.position = Vector3.Lerp(ArteryVein.transform.position, ArtVeinOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (ArteryVein.transform.localPosition.x == moveBtnsTempPos)
+            if (ArteryVein.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ArteryVein))
             {
                 MoveArtVeinBack = false;
                 ArteryVein.transform.position = ArtVeinOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[ArteryVein] = Vector3.one * -1000000000f;
             }
 
             if (MoveArtVeinBack)
             {
-                moveBtnsTempPos = ArteryVein.transform.localPosition.x;
+                moveBtnsTempPos[ArteryVein] = ArteryVein.transform.localPosition;
             }
         }
 
@@ -717,16 +715,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecLiver.transform.position = Vector3.Lerp(SecLiver.transform.position, SecLiverPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecLiver.transform.localPosition.x == moveBtnsTempPos)
+            if (SecLiver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecLiver))
             {
                 MoveSecLiv = false;
                 SecLiver.transform.position = SecLiverPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[SecLiver] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecLiv)
             {
-                moveBtnsTempPos = SecLiver.transform.localPosition.x;
+                moveBtnsTempPos[SecLiver] = SecLiver.transform.localPosition;
             }
         }
 
@@ -735,16 +733,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecLiver.transform.position = Vector3.Lerp(SecLiver.transform.position, SecLiverOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecLiver.transform.localPosition.x == moveBtnsTempPos)
+            if (SecLiver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecLiver))
             {
                 MoveSecLivBack = false;
                 SecLiver.transform.position = SecLiverOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[SecLiver] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecLivBack)
             {
-                moveBtnsTempPos = SecLiver.transform.localPosition.x;
+                moveBtnsTempPos[SecLiver] = SecLiver.transform.localPosition;
             }
         }
 
@@ -756,16 +754,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Liver.transform.position = Vector3.Lerp(Liver.transform.position, LiverPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Liver.transform.localPosition.x == moveBtnsTempPos)
+            if (Liver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Liver))
             {
                 MoveLiver = false;
                 Liver.transform.position = LiverPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Liver] = Vector3.one * -1000000000f;
             }
 
             if (MoveLiver)
             {
-                moveBtnsTempPos = Liver.transform.localPosition.x;
+                moveBtnsTempPos[Liver] = Liver.transform.localPosition;
             }
         }
 
@@ -774,16 +772,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Liver.transform.position = Vector3.Lerp(Liver.transform.position, LiverOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Liver.transform.localPosition.x == moveBtnsTempPos)
+            if (Liver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Liver))
             {
                 MoveLiverBack = false;
                 Liver.transform.position = LiverOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Liver] = Vector3.one * -1000000000f;
             }
 
             if (MoveLiverBack)
             {
-                moveBtnsTempPos = Liver.transform.localPosition.x;
+                moveBtnsTempPos[Liver] = Liver.transform.localPosition;
             }
         }
 
@@ -794,16 +792,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Diaphragm.transform.position = Vector3.Lerp(Diaphragm.transform.position, DiaphragmPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Diaphragm.transform.localPosition.x == moveBtnsTempPos)
+            if (Diaphragm.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Diaphragm))
             {
                 MoveDia = false;
                 Diaphragm.transform.position = DiaphragmPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Diaphragm] = Vector3.one * -1000000000f;
             }
 
             if (MoveDia)
             {
-                moveBtnsTempPos = Diaphragm.transform.localPosition.x;
+                moveBtnsTempPos[Diaphragm] = Diaphragm.transform.localPosition;
             }
         }
 
@@ -812,16 +810,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Diaphragm.transform.position = Vector3.Lerp(Diaphragm.transform.position, DiaphragmOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Diaphragm.transform.localPosition.x == moveBtnsTempPos)
+            if (Diaphragm.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Diaphragm))
             {
                 MoveDiaBack = false;
                 Diaphragm.transform.position = DiaphragmOrigPos.transform.position;
-                moveBtnsTempPos = -1000000000f;
+                moveBtnsTempPos[Diaphragm] = Vector3.one * -1000000000f;
             }
 
             if (MoveDiaBack)
             {
-                moveBtnsTempPos = Diaphragm.transform.localPosition.x;
+                moveBtnsTempPos[Diaphragm] = Diaphragm.transform.localPosition;
             }
         }
     }

@@ -782,11 +782,14 @@ public class ButtonLogic : MonoBehaviour
                 BottomButtonStateAndTextColor(b);
                 CheckSpriteStatus();
                 // Male and female urogenital (indices 6 and 5) exclude each other. Turning one on
-                // toggles the other off through the same state routine.
+                // toggles the other off through the same state routine, and sends the female
+                // model back.
                 if ((bottomButtonState[6] == true) && (bottomButtonState[5] == true))
                 {
                     BottomButtonStateAndTextColor(bottomPanelbuttons[5]);
                     CheckSpriteStatus();
+                    bottomPanel.GetComponent<BottomPanelFullbodyToggleMovement>().MoveFemaleUro = false;
+                    bottomPanel.GetComponent<BottomPanelFullbodyToggleMovement>().MovefemaleUroBack = true;
                 }
                 break;
 
@@ -1079,15 +1082,15 @@ public class ButtonLogic : MonoBehaviour
                         }
                     }
                     // Entry 8 follows thorax bottom buttons 16 to 19, and entry 9 follows 0 to 15.
-                    // Each matching pressed button flips the entry again. With two pressed in one
-                    // group, they cancel and the entry ends hidden.
+                    // Each matching pressed button sets the entry to the blur's state, so two
+                    // pressed in one group show it once.
                     for (int j = 0; j < regionLogic.ThoraxBottomButtonState.Count; j++)
                     {
                         if((j > 15) && (j < 20) && regionLogic.ThoraxBottomButtonState[j] == true)
                         {
                             if((i > 7) && (i <9))
                             {
-                                if (!HelpText[i].activeSelf)
+                                if (BlurImage.activeSelf)
                                 {
                                     HelpText[i].SetActive(true);
                                 }
@@ -1102,7 +1105,7 @@ public class ButtonLogic : MonoBehaviour
                         {
                             if((i > 8) && (i <10))
                             {
-                                if (!HelpText[i].activeSelf)
+                                if (BlurImage.activeSelf)
                                 {
                                     HelpText[i].SetActive(true);
                                 }
@@ -1162,16 +1165,16 @@ public class ButtonLogic : MonoBehaviour
                             HelpText[i].SetActive(false);
                         }
                     }
-                    // Entry 12 follows abdomen buttons 31 to 34, and entry 13 follows 0 to 30.
-                    // Button 33 also flips entry 14. That flip runs once per outer i, so it
-                    // toggles many times per call.
+                    // Entry 12 follows abdomen buttons 31 to 34, and entry 13 follows 0 to 30; each
+                    // is set to the blur's state. Button 33 also flips entry 14. That flip runs once
+                    // per outer i, so it toggles many times per call.
                     for (int j = 0; j < regionLogic.AbdomenBottomButtonState.Count; j++)
                     {
                         if((j > 30) && (j < 35) && regionLogic.AbdomenBottomButtonState[j] == true)
                         {
                             if((i > 11) && (i <13))
                             {
-                                if (!HelpText[i].activeSelf)
+                                if (BlurImage.activeSelf)
                                 {
                                     HelpText[i].SetActive(true);
                                 }
@@ -1198,7 +1201,7 @@ public class ButtonLogic : MonoBehaviour
                         {
                             if((i > 12) && (i <14))
                             {
-                                if (!HelpText[i].activeSelf)
+                                if (BlurImage.activeSelf)
                                 {
                                     HelpText[i].SetActive(true);
                                 }
@@ -1282,14 +1285,15 @@ public class ButtonLogic : MonoBehaviour
                             HelpText[i].SetActive(false);
                         }
                     }
-                    // Entry 17 follows head buttons 12 to 14, and entry 18 follows 0 to 11.
+                    // Entry 17 follows head buttons 12 to 14, and entry 18 follows 0 to 11; each is
+                    // set to the blur's state.
                     for (int j = 0; j < regionLogic.HeadBottomButtonState.Count; j++)
                     {
                         if((j > 11) && (j < 15) && regionLogic.HeadBottomButtonState[j] == true)
                         {
                             if((i > 16) && (i <18))
                             {
-                                if (!HelpText[i].activeSelf)
+                                if (BlurImage.activeSelf)
                                 {
                                     HelpText[i].SetActive(true);
                                 }
@@ -1304,7 +1308,7 @@ public class ButtonLogic : MonoBehaviour
                         {
                             if((i > 17) && (i <19))
                             {
-                                if (!HelpText[i].activeSelf)
+                                if (BlurImage.activeSelf)
                                 {
                                     HelpText[i].SetActive(true);
                                 }

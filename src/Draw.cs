@@ -149,29 +149,30 @@ public class Draw : MonoBehaviour {
             //mouse up: remove a line that is only a single point
             else if (Input.GetMouseButtonUp(0))
             {
-                // A tap without movement leaves a single-point stroke, so its object is destroyed.
-                if (line != null && previousPosition == Input.mousePosition && line.points2.Count < 2)
+                // A tap, or a move below minPixelMove, leaves a single-point stroke, so its object
+                // is destroyed.
+                if (line != null && (line3D ? line.points3.Count : line.points2.Count) < 2)
                 {
                     Destroy(line.rectTransform.gameObject);
                 }
             }
         }
 	  //mouse up- end of draw
-      if (Input.GetMouseButtonUp(0) && line != null && line.points2.Count > 1)
+      if (Input.GetMouseButtonUp(0) && line != null && (line3D ? line.points3.Count : line.points2.Count) > 1)
         {
             Debug.Log("END DRAW");
             // This runs even while drawing is disabled. Only strokes with at least two points are
-            // kept.
+            // kept, each once: the stroke is let go here.
             lines.Add(line);
             line.smoothWidth = true;
             line.continuousTexture = true;
+            line = null;
         }
 
         //change the color of the selected line (update)
         if (line != null)
         {
-            // The colour is reapplied every frame, so a new colour also recolours the latest
-            // stroke until the next press creates another one.
+            // The colour is reapplied every frame while a stroke is being drawn.
             line.SetColor(lineColor);
         }
     }

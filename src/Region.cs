@@ -53,8 +53,8 @@ public class Region : MonoBehaviour {
     private float tempMovePosHead;
     private float tempMovePosAbdomen;
     private float tempMovePosThorax;
-    private float movePanelTempPos;
-    private float movePanelTempbackPos;
+    private Dictionary<GameObject, float> movePanelTempPos = new Dictionary<GameObject, float>();
+    private Dictionary<GameObject, float> movePanelTempbackPos = new Dictionary<GameObject, float>();
 
     //Alpha stuff
     public float changeTime;
@@ -227,17 +227,17 @@ public class Region : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-        // Every forward slide in Update, HeadButtonMovement and MoveSihouettes shares
-        // movePanelTempPos, and every backward slide shares movePanelTempbackPos. Each block
-        // compares against whatever the previously run block stored, so the order of these blocks
-        // decides which value each comparison sees.
+        // Every forward slide in Update, HeadButtonMovement and MoveSihouettes stores the moving
+        // object's last y in movePanelTempPos, and every backward slide stores its last x or y in
+        // movePanelTempbackPos. Both keep one value per object, so slides of different objects
+        // that run in the same frames don't compare against each other's values.
         if (MoveThoraxLayerButtons)
         {
             bottom_Panel_Thorax.transform.position = Vector3.Lerp(bottom_Panel_Thorax.transform.position, FullBunnyScreen.bottomPanelPos.transform.position, MoveSpeed * Time.deltaTime);
             // moveLayersOptions turns on whenever this frame's y is above last frame's y minus
             // waitToMoveLayer. Any upward step qualifies, and so does any downward step smaller
             // than waitToMoveLayer. It is only ever set to true here, never cleared.
-            if (bottom_Panel_Thorax.transform.position.y > movePanelTempPos - waitToMoveLayer)
+            if (bottom_Panel_Thorax.transform.position.y > movePanelTempPos.GetValueOrDefault(bottom_Panel_Thorax) - waitToMoveLayer)
             {
                 moveLayersOptions = true;
             }
@@ -247,268 +247,268 @@ public class Region : MonoBehaviour {
             // covers 10% each frame: 100 units away becomes 90, then 81, and so on, until float
             // rounding leaves the position unchanged and this test passes. The panel is then
             // snapped exactly onto the target.
-            if (bottom_Panel_Thorax.transform.position.y == movePanelTempPos)
+            if (bottom_Panel_Thorax.transform.position.y == movePanelTempPos.GetValueOrDefault(bottom_Panel_Thorax))
             {
                 MoveThoraxLayerButtons = false;
                 bottom_Panel_Thorax.transform.position = FullBunnyScreen.bottomPanelPos.transform.position;
                 // Resets to a far-off sentinel so that the first frame of the next slide cannot
                 // match this slide's final y and stop at once. The line after this block
                 // overwrites it in the same frame, so the sentinel only matters when another block
-                // runs in between.
-                movePanelTempPos = -1000000.0f;
+                // for the same panel runs in between.
+                movePanelTempPos[bottom_Panel_Thorax] = -1000000.0f;
             }
-            movePanelTempPos = bottom_Panel_Thorax.transform.position.y;
+            movePanelTempPos[bottom_Panel_Thorax] = bottom_Panel_Thorax.transform.position.y;
         }
         if (MoveThoraxLayerButtonsBack)
         {
             bottom_Panel_Thorax.transform.position = Vector3.Lerp(bottom_Panel_Thorax.transform.position, FullBunnyScreen.bottomPnlOrigPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (bottom_Panel_Thorax.transform.position.y == movePanelTempbackPos)
+            if (bottom_Panel_Thorax.transform.position.y == movePanelTempbackPos.GetValueOrDefault(bottom_Panel_Thorax))
             {
                 MoveThoraxLayerButtonsBack = false;
                 bottom_Panel_Thorax.transform.position = FullBunnyScreen.bottomPnlOrigPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[bottom_Panel_Thorax] = -1000000.0f;
             }
-            movePanelTempbackPos = bottom_Panel_Thorax.transform.position.y;
+            movePanelTempbackPos[bottom_Panel_Thorax] = bottom_Panel_Thorax.transform.position.y;
         }
 
 		if (MoveAbdomenLayerButtons)
 		{
 			bottom_Panel_Abdomen.transform.position = Vector3.Lerp(bottom_Panel_Abdomen.transform.position, FullBunnyScreen.bottomPanelPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (bottom_Panel_Abdomen.transform.position.y > movePanelTempPos - waitToMoveLayer)
+			if (bottom_Panel_Abdomen.transform.position.y > movePanelTempPos.GetValueOrDefault(bottom_Panel_Abdomen) - waitToMoveLayer)
 			{
 				moveLayersOptions = true;
 			}
-			if (bottom_Panel_Abdomen.transform.position.y == movePanelTempPos)
+			if (bottom_Panel_Abdomen.transform.position.y == movePanelTempPos.GetValueOrDefault(bottom_Panel_Abdomen))
 			{
 				MoveAbdomenLayerButtons = false;
 				bottom_Panel_Abdomen.transform.position = FullBunnyScreen.bottomPanelPos.transform.position;
-				movePanelTempPos = -1000000.0f;
+				movePanelTempPos[bottom_Panel_Abdomen] = -1000000.0f;
 			}
-			movePanelTempPos = bottom_Panel_Abdomen.transform.position.y;
+			movePanelTempPos[bottom_Panel_Abdomen] = bottom_Panel_Abdomen.transform.position.y;
 		}
 
 		if (MoveAbdomenLayerButtonsBack)
 		{
 			bottom_Panel_Abdomen.transform.position = Vector3.Lerp(bottom_Panel_Abdomen.transform.position, FullBunnyScreen.bottomPnlOrigPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (bottom_Panel_Abdomen.transform.position.y == movePanelTempbackPos)
+			if (bottom_Panel_Abdomen.transform.position.y == movePanelTempbackPos.GetValueOrDefault(bottom_Panel_Abdomen))
 			{
 				MoveAbdomenLayerButtonsBack = false;
 				bottom_Panel_Abdomen.transform.position = FullBunnyScreen.bottomPnlOrigPos.transform.position;
-				movePanelTempbackPos = -1000000.0f;
+				movePanelTempbackPos[bottom_Panel_Abdomen] = -1000000.0f;
 			}
-			movePanelTempbackPos = bottom_Panel_Abdomen.transform.position.y;
+			movePanelTempbackPos[bottom_Panel_Abdomen] = bottom_Panel_Abdomen.transform.position.y;
 		}
 
         if (moveSuperficialLayers)
         {
             ThoraxSuperficialAnatomyLayers.transform.position = Vector3.Lerp(ThoraxSuperficialAnatomyLayers.transform.position, SubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxSuperficialAnatomyLayers.transform.position.y == movePanelTempPos)
+            if (ThoraxSuperficialAnatomyLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(ThoraxSuperficialAnatomyLayers))
             {
                 moveSuperficialLayers = false;
                 ThoraxSuperficialAnatomyLayers.transform.position = SubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[ThoraxSuperficialAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempPos = ThoraxSuperficialAnatomyLayers.transform.position.y;
+            movePanelTempPos[ThoraxSuperficialAnatomyLayers] = ThoraxSuperficialAnatomyLayers.transform.position.y;
         }
         if (moveSuperficialLayersBack)
         {
             ThoraxSuperficialAnatomyLayers.transform.position = Vector3.Lerp(ThoraxSuperficialAnatomyLayers.transform.position, LastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
             // Backward slides of the layer panels track x instead of y, because they move sideways
             // toward LastSubLayersPos.
-            if (ThoraxSuperficialAnatomyLayers.transform.position.x == movePanelTempbackPos)
+            if (ThoraxSuperficialAnatomyLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(ThoraxSuperficialAnatomyLayers))
             {
                 moveSuperficialLayersBack = false;
                 // On arrival the panel is moved to OrigSubLayersPos, not to LastSubLayersPos,
                 // which it was sliding toward. It slides out to one spot and is then parked at its
                 // starting spot, ready to slide up again.
                 ThoraxSuperficialAnatomyLayers.transform.position = OrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[ThoraxSuperficialAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = ThoraxSuperficialAnatomyLayers.transform.position.x;
+            movePanelTempbackPos[ThoraxSuperficialAnatomyLayers] = ThoraxSuperficialAnatomyLayers.transform.position.x;
         }
 
         if (moveInternalLayers)
         {
             ThoraxInternalOrgansLayers.transform.position = Vector3.Lerp(ThoraxInternalOrgansLayers.transform.position, SubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxInternalOrgansLayers.transform.position.y == movePanelTempPos)
+            if (ThoraxInternalOrgansLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(ThoraxInternalOrgansLayers))
             {
                 moveInternalLayers = false;
                 ThoraxInternalOrgansLayers.transform.position = SubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[ThoraxInternalOrgansLayers] = -1000000.0f;
             }
-            movePanelTempPos = ThoraxInternalOrgansLayers.transform.position.y;
+            movePanelTempPos[ThoraxInternalOrgansLayers] = ThoraxInternalOrgansLayers.transform.position.y;
         }
         if (moveInternalLayersBack)
         {
             ThoraxInternalOrgansLayers.transform.position = Vector3.Lerp(ThoraxInternalOrgansLayers.transform.position, LastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxInternalOrgansLayers.transform.position.x == movePanelTempbackPos)
+            if (ThoraxInternalOrgansLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(ThoraxInternalOrgansLayers))
             {
                 moveInternalLayersBack = false;
                 ThoraxInternalOrgansLayers.transform.position = OrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[ThoraxInternalOrgansLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = ThoraxInternalOrgansLayers.transform.position.x;
+            movePanelTempbackPos[ThoraxInternalOrgansLayers] = ThoraxInternalOrgansLayers.transform.position.x;
         }
 
         if (moveSectionedLayers)
         {
             ThoraxSectionedOtgansLayers.transform.position = Vector3.Lerp(ThoraxSectionedOtgansLayers.transform.position, SubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxSectionedOtgansLayers.transform.position.y == movePanelTempPos)
+            if (ThoraxSectionedOtgansLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(ThoraxSectionedOtgansLayers))
             {
                 moveSectionedLayers = false;
                 ThoraxSectionedOtgansLayers.transform.position = SubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[ThoraxSectionedOtgansLayers] = -1000000.0f;
             }
-            movePanelTempPos = ThoraxSectionedOtgansLayers.transform.position.y;
+            movePanelTempPos[ThoraxSectionedOtgansLayers] = ThoraxSectionedOtgansLayers.transform.position.y;
         }
         if (moveSectionedLayersBack)
         {
             ThoraxSectionedOtgansLayers.transform.position = Vector3.Lerp(ThoraxSectionedOtgansLayers.transform.position, LastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxSectionedOtgansLayers.transform.position.x == movePanelTempbackPos)
+            if (ThoraxSectionedOtgansLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(ThoraxSectionedOtgansLayers))
             {
                 moveSectionedLayersBack = false;
                 ThoraxSectionedOtgansLayers.transform.position = OrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[ThoraxSectionedOtgansLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = ThoraxSectionedOtgansLayers.transform.position.x;
+            movePanelTempbackPos[ThoraxSectionedOtgansLayers] = ThoraxSectionedOtgansLayers.transform.position.x;
         }
 
         if (moveDeepLayers)
         {
             ThoraxDeepAnatomyLayers.transform.position = Vector3.Lerp(ThoraxDeepAnatomyLayers.transform.position, SubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxDeepAnatomyLayers.transform.position.y == movePanelTempPos)
+            if (ThoraxDeepAnatomyLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(ThoraxDeepAnatomyLayers))
             {
                 moveDeepLayers = false;
                 ThoraxDeepAnatomyLayers.transform.position = SubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[ThoraxDeepAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempPos = ThoraxDeepAnatomyLayers.transform.position.y;
+            movePanelTempPos[ThoraxDeepAnatomyLayers] = ThoraxDeepAnatomyLayers.transform.position.y;
         }
         if (moveDeepLayersBack)
         {
             ThoraxDeepAnatomyLayers.transform.position = Vector3.Lerp(ThoraxDeepAnatomyLayers.transform.position, LastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (ThoraxDeepAnatomyLayers.transform.position.x == movePanelTempbackPos)
+            if (ThoraxDeepAnatomyLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(ThoraxDeepAnatomyLayers))
             {
                 moveDeepLayersBack = false;
                 ThoraxDeepAnatomyLayers.transform.position = OrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[ThoraxDeepAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = ThoraxDeepAnatomyLayers.transform.position.x;
+            movePanelTempbackPos[ThoraxDeepAnatomyLayers] = ThoraxDeepAnatomyLayers.transform.position.x;
         }
       
         if (MoveAbdomenDeepLayers)
         {
             AbdomenDeepAnatomyLayers.transform.position = Vector3.Lerp(AbdomenDeepAnatomyLayers.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (AbdomenDeepAnatomyLayers.transform.position.y == movePanelTempPos)
+            if (AbdomenDeepAnatomyLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(AbdomenDeepAnatomyLayers))
             {
                 MoveAbdomenDeepLayers = false;
                 AbdomenDeepAnatomyLayers.transform.position = AbdomenSubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[AbdomenDeepAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempPos = AbdomenDeepAnatomyLayers.transform.position.y;
+            movePanelTempPos[AbdomenDeepAnatomyLayers] = AbdomenDeepAnatomyLayers.transform.position.y;
         }
         if (MoveAbdomenDeepLayersBack)
         {
             AbdomenDeepAnatomyLayers.transform.position = Vector3.Lerp(AbdomenDeepAnatomyLayers.transform.position, AbdomenLastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (AbdomenDeepAnatomyLayers.transform.position.x == movePanelTempbackPos)
+            if (AbdomenDeepAnatomyLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(AbdomenDeepAnatomyLayers))
             {
                 MoveAbdomenDeepLayersBack = false;
                 AbdomenDeepAnatomyLayers.transform.position = AbdomenOrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[AbdomenDeepAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = AbdomenDeepAnatomyLayers.transform.position.x;
+            movePanelTempbackPos[AbdomenDeepAnatomyLayers] = AbdomenDeepAnatomyLayers.transform.position.x;
         }
 
         if (MoveAbdomenFemaleLayers)
         {
             AbdomenFemaleLayers.transform.position = Vector3.Lerp(AbdomenFemaleLayers.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (AbdomenFemaleLayers.transform.position.y == movePanelTempPos)
+            if (AbdomenFemaleLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(AbdomenFemaleLayers))
             {
                 MoveAbdomenFemaleLayers = false;
                 AbdomenFemaleLayers.transform.position = AbdomenSubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[AbdomenFemaleLayers] = -1000000.0f;
             }
-            movePanelTempPos = AbdomenFemaleLayers.transform.position.y;
+            movePanelTempPos[AbdomenFemaleLayers] = AbdomenFemaleLayers.transform.position.y;
         }
         if (MoveAbdomenFemaleLayersBack)
         {
             AbdomenFemaleLayers.transform.position = Vector3.Lerp(AbdomenFemaleLayers.transform.position, AbdomenLastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (AbdomenFemaleLayers.transform.position.x == movePanelTempbackPos)
+            if (AbdomenFemaleLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(AbdomenFemaleLayers))
             {
                 MoveAbdomenFemaleLayersBack = false;
                 AbdomenFemaleLayers.transform.position = AbdomenOrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[AbdomenFemaleLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = AbdomenFemaleLayers.transform.position.x;
+            movePanelTempbackPos[AbdomenFemaleLayers] = AbdomenFemaleLayers.transform.position.x;
         }
 
         if (MoveAbdomenSuperficialLayers)
         {
             AbdomenSuperficialAnatomyLayers.transform.position = Vector3.Lerp(AbdomenSuperficialAnatomyLayers.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (AbdomenSuperficialAnatomyLayers.transform.position.y == movePanelTempPos)
+            if (AbdomenSuperficialAnatomyLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(AbdomenSuperficialAnatomyLayers))
             {
                 MoveAbdomenSuperficialLayers = false;
                 AbdomenSuperficialAnatomyLayers.transform.position = AbdomenSubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[AbdomenSuperficialAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempPos = AbdomenSuperficialAnatomyLayers.transform.position.y;
+            movePanelTempPos[AbdomenSuperficialAnatomyLayers] = AbdomenSuperficialAnatomyLayers.transform.position.y;
         }
         if (MoveAbdomenSuperficialLayersBack)
         {
             AbdomenSuperficialAnatomyLayers.transform.position = Vector3.Lerp(AbdomenSuperficialAnatomyLayers.transform.position, AbdomenLastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (AbdomenSuperficialAnatomyLayers.transform.position.x == movePanelTempbackPos)
+            if (AbdomenSuperficialAnatomyLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(AbdomenSuperficialAnatomyLayers))
             {
                 MoveAbdomenSuperficialLayersBack = false;
                 AbdomenSuperficialAnatomyLayers.transform.position = AbdomenOrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[AbdomenSuperficialAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = AbdomenSuperficialAnatomyLayers.transform.position.x;
+            movePanelTempbackPos[AbdomenSuperficialAnatomyLayers] = AbdomenSuperficialAnatomyLayers.transform.position.x;
         }
 
 		if (MoveAbdomenDigestiveLayers)
 		{
 			AbdomenDigestiveLayers.transform.position = Vector3.Lerp(AbdomenDigestiveLayers.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (AbdomenDigestiveLayers.transform.position.y == movePanelTempPos)
+			if (AbdomenDigestiveLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(AbdomenDigestiveLayers))
 			{
 				MoveAbdomenDigestiveLayers = false;
 				AbdomenDigestiveLayers.transform.position = AbdomenSubLayersPos.transform.position;
-				movePanelTempPos = -1000000.0f;
+				movePanelTempPos[AbdomenDigestiveLayers] = -1000000.0f;
 			}
-			movePanelTempPos = AbdomenDigestiveLayers.transform.position.y;
+			movePanelTempPos[AbdomenDigestiveLayers] = AbdomenDigestiveLayers.transform.position.y;
 		}
 		if (MoveAbdomenDigestiveLayersBack)
 		{
 			AbdomenDigestiveLayers.transform.position = Vector3.Lerp(AbdomenDigestiveLayers.transform.position, AbdomenLastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (AbdomenDigestiveLayers.transform.position.x == movePanelTempbackPos)
+			if (AbdomenDigestiveLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(AbdomenDigestiveLayers))
 			{
 				MoveAbdomenDigestiveLayersBack = false;
 				AbdomenDigestiveLayers.transform.position = AbdomenOrigSubLayersPos.transform.position;
-				movePanelTempbackPos = -1000000.0f;
+				movePanelTempbackPos[AbdomenDigestiveLayers] = -1000000.0f;
 			}
-			movePanelTempbackPos = AbdomenDigestiveLayers.transform.position.x;
+			movePanelTempbackPos[AbdomenDigestiveLayers] = AbdomenDigestiveLayers.transform.position.x;
 		}
 
 		if (MoveAbdomenDigestiveLayers_2)
 		{
 			AbdomenDigestiveLayers_2.transform.position = Vector3.Lerp(AbdomenDigestiveLayers_2.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (AbdomenDigestiveLayers_2.transform.position.y == movePanelTempPos)
+			if (AbdomenDigestiveLayers_2.transform.position.y == movePanelTempPos.GetValueOrDefault(AbdomenDigestiveLayers_2))
 			{
 				MoveAbdomenDigestiveLayers_2 = false;
 				AbdomenDigestiveLayers_2.transform.position = AbdomenSubLayersPos.transform.position;
-				movePanelTempPos = -1000000.0f;
+				movePanelTempPos[AbdomenDigestiveLayers_2] = -1000000.0f;
 			}
-			movePanelTempPos = AbdomenDigestiveLayers_2.transform.position.y;
+			movePanelTempPos[AbdomenDigestiveLayers_2] = AbdomenDigestiveLayers_2.transform.position.y;
 		}
 		if (MoveAbdomenDigestiveLayersBack_2)
 		{
 			AbdomenDigestiveLayers_2.transform.position = Vector3.Lerp(AbdomenDigestiveLayers_2.transform.position, AbdomenLastSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (AbdomenDigestiveLayers_2.transform.position.x == movePanelTempbackPos)
+			if (AbdomenDigestiveLayers_2.transform.position.x == movePanelTempbackPos.GetValueOrDefault(AbdomenDigestiveLayers_2))
 			{
 				MoveAbdomenDigestiveLayersBack_2 = false;
 				AbdomenDigestiveLayers_2.transform.position = AbdomenOrigSubLayersPos.transform.position;
-				movePanelTempbackPos = -1000000.0f;
+				movePanelTempbackPos[AbdomenDigestiveLayers_2] = -1000000.0f;
 			}
-			movePanelTempbackPos = AbdomenDigestiveLayers_2.transform.position.x;
+			movePanelTempbackPos[AbdomenDigestiveLayers_2] = AbdomenDigestiveLayers_2.transform.position.x;
 		}
 
 		// Slides both digestive panels at once: the first moves aside to MoreDigestLayersPos and
@@ -518,15 +518,15 @@ public class Region : MonoBehaviour {
 		{
 			AbdomenDigestiveLayers.transform.position = Vector3.Lerp(AbdomenDigestiveLayers.transform.position, MoreDigestLayersPos.transform.position, MoveSpeed * Time.deltaTime);
 			AbdomenDigestiveLayers_2.transform.position = Vector3.Lerp(AbdomenDigestiveLayers_2.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (AbdomenDigestiveLayers_2.transform.position.y == movePanelTempPos)
+			if (AbdomenDigestiveLayers_2.transform.position.y == movePanelTempPos.GetValueOrDefault(AbdomenDigestiveLayers_2))
 			{
 				print ("MOOOVVVVEEEDDD");
 				MoveMoreDigest = false;
 				AbdomenDigestiveLayers_2.transform.position = AbdomenSubLayersPos.transform.position;
 				AbdomenDigestiveLayers.transform.position = MoreDigestLayersPos.transform.position;
-				movePanelTempPos = -1000000.0f;
+				movePanelTempPos[AbdomenDigestiveLayers_2] = -1000000.0f;
 			}
-			movePanelTempPos = AbdomenDigestiveLayers_2.transform.position.y;
+			movePanelTempPos[AbdomenDigestiveLayers_2] = AbdomenDigestiveLayers_2.transform.position.y;
 		}
 		// The reverse of MoveMoreDigest. The first panel returns to AbdomenSubLayersPos and the
 		// second goes back to AbdomenOrigSubLayersPos. Unlike the other backward slides, arrival
@@ -535,15 +535,15 @@ public class Region : MonoBehaviour {
 		{
 			AbdomenDigestiveLayers.transform.position = Vector3.Lerp(AbdomenDigestiveLayers.transform.position, AbdomenSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
 			AbdomenDigestiveLayers_2.transform.position = Vector3.Lerp(AbdomenDigestiveLayers_2.transform.position, AbdomenOrigSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (AbdomenDigestiveLayers_2.transform.position.y == movePanelTempbackPos)
+			if (AbdomenDigestiveLayers_2.transform.position.y == movePanelTempbackPos.GetValueOrDefault(AbdomenDigestiveLayers_2))
 			{
 				print ("MOOOVVVVEEEDDD    BBBAACCCKKK");
 				MoveMoreDigestBack = false;
 				AbdomenDigestiveLayers_2.transform.position = AbdomenOrigSubLayersPos.transform.position;
 				AbdomenDigestiveLayers.transform.position = AbdomenSubLayersPos.transform.position;
-				movePanelTempbackPos = -1000000.0f;
+				movePanelTempbackPos[AbdomenDigestiveLayers_2] = -1000000.0f;
 			}
-			movePanelTempbackPos = AbdomenDigestiveLayers_2.transform.position.y;
+			movePanelTempbackPos[AbdomenDigestiveLayers_2] = AbdomenDigestiveLayers_2.transform.position.y;
 		}
 
 
@@ -552,24 +552,24 @@ public class Region : MonoBehaviour {
 		if (moveMoreLayersBtnBack)
 		{
 			moreLayersDigest_btn.transform.position = Vector3.Lerp(moreLayersDigest_btn.transform.position, moreLayersDigestBtn_OrigPos.transform.position, MoveSpeed * Time.deltaTime);
-			if (moreLayersDigest_btn.transform.position.y == movePanelTempPos)
+			if (moreLayersDigest_btn.transform.position.y == movePanelTempPos.GetValueOrDefault(moreLayersDigest_btn))
 			{
 				moveMoreLayersBtnBack = false;
 				moreLayersDigest_btn.transform.position = moreLayersDigestBtn_OrigPos.transform.position;
-				movePanelTempPos = -1000000.0f;
+				movePanelTempPos[moreLayersDigest_btn] = -1000000.0f;
 			}
-			movePanelTempPos = moreLayersDigest_btn.transform.position.y;
+			movePanelTempPos[moreLayersDigest_btn] = moreLayersDigest_btn.transform.position.y;
 		}
 		if (moveMoreLayersBtn)
 		{
 			moreLayersDigest_btn.transform.position = Vector3.Lerp(moreLayersDigest_btn.transform.position, moreLayersDigestBtn_Pos.transform.position, MoveSpeed * Time.deltaTime);
-			if (moreLayersDigest_btn.transform.position.y == movePanelTempbackPos)
+			if (moreLayersDigest_btn.transform.position.y == movePanelTempbackPos.GetValueOrDefault(moreLayersDigest_btn))
 			{
 				moveMoreLayersBtn = false;
 				moreLayersDigest_btn.transform.position = moreLayersDigestBtn_Pos.transform.position;
-				movePanelTempbackPos = -1000000.0f;
+				movePanelTempbackPos[moreLayersDigest_btn] = -1000000.0f;
 			}
-			movePanelTempbackPos = moreLayersDigest_btn.transform.position.y;
+			movePanelTempbackPos[moreLayersDigest_btn] = moreLayersDigest_btn.transform.position.y;
 		}
 
         HeadButtonMovement();
@@ -583,96 +583,96 @@ public class Region : MonoBehaviour {
         if (MoveHeadLayerButtons)
         {
             bottom_Panel_Head.transform.position = Vector3.Lerp(bottom_Panel_Head.transform.position, FullBunnyScreen.bottomPanelPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (bottom_Panel_Head.transform.position.y > movePanelTempPos - waitToMoveLayer)
+            if (bottom_Panel_Head.transform.position.y > movePanelTempPos.GetValueOrDefault(bottom_Panel_Head) - waitToMoveLayer)
             {
                 moveLayersOptions = true;
             }
-            if (bottom_Panel_Head.transform.position.y == movePanelTempPos)
+            if (bottom_Panel_Head.transform.position.y == movePanelTempPos.GetValueOrDefault(bottom_Panel_Head))
             {
                 MoveHeadLayerButtons = false;
                 bottom_Panel_Head.transform.position = FullBunnyScreen.bottomPanelPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[bottom_Panel_Head] = -1000000.0f;
             }
-            movePanelTempPos = bottom_Panel_Head.transform.position.y;
+            movePanelTempPos[bottom_Panel_Head] = bottom_Panel_Head.transform.position.y;
         }
         if (MoveHeadLayerButtonsBack)
         {
             bottom_Panel_Head.transform.position = Vector3.Lerp(bottom_Panel_Head.transform.position, FullBunnyScreen.bottomPnlOrigPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (bottom_Panel_Head.transform.position.y == movePanelTempbackPos)
+            if (bottom_Panel_Head.transform.position.y == movePanelTempbackPos.GetValueOrDefault(bottom_Panel_Head))
             {
                 MoveHeadLayerButtonsBack = false;
                 bottom_Panel_Head.transform.position = FullBunnyScreen.bottomPnlOrigPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[bottom_Panel_Head] = -1000000.0f;
             }
-            movePanelTempbackPos = bottom_Panel_Head.transform.position.y;
+            movePanelTempbackPos[bottom_Panel_Head] = bottom_Panel_Head.transform.position.y;
         }
 
         if (moveSuperficialLayers_Head)
         {
             HeadSuperficialAnatomyLayers.transform.position = Vector3.Lerp(HeadSuperficialAnatomyLayers.transform.position, HeadSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (HeadSuperficialAnatomyLayers.transform.position.y == movePanelTempPos)
+            if (HeadSuperficialAnatomyLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(HeadSuperficialAnatomyLayers))
             {
                 moveSuperficialLayers_Head = false;
                 HeadSuperficialAnatomyLayers.transform.position = HeadSubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[HeadSuperficialAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempPos = HeadSuperficialAnatomyLayers.transform.position.y;
+            movePanelTempPos[HeadSuperficialAnatomyLayers] = HeadSuperficialAnatomyLayers.transform.position.y;
         }
         if (moveSuperficialLayersBack_Head)
         {
             HeadSuperficialAnatomyLayers.transform.position = Vector3.Lerp(HeadSuperficialAnatomyLayers.transform.position, HeadRightPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (HeadSuperficialAnatomyLayers.transform.position.x == movePanelTempbackPos)
+            if (HeadSuperficialAnatomyLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(HeadSuperficialAnatomyLayers))
             {
                 moveSuperficialLayersBack_Head = false;
                 HeadSuperficialAnatomyLayers.transform.position = HeadOrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[HeadSuperficialAnatomyLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = HeadSuperficialAnatomyLayers.transform.position.x;
+            movePanelTempbackPos[HeadSuperficialAnatomyLayers] = HeadSuperficialAnatomyLayers.transform.position.x;
         }
         if (moveCraniumLayers)
         {
 
             HeadCraniumLayers.transform.position = Vector3.Lerp(HeadCraniumLayers.transform.position, HeadSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (HeadCraniumLayers.transform.position.y == movePanelTempPos)
+            if (HeadCraniumLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(HeadCraniumLayers))
             {
                 moveCraniumLayers = false;
                 HeadCraniumLayers.transform.position = HeadSubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[HeadCraniumLayers] = -1000000.0f;
             }
-            movePanelTempPos = HeadCraniumLayers.transform.position.y;
+            movePanelTempPos[HeadCraniumLayers] = HeadCraniumLayers.transform.position.y;
         }
         if (moveCraniumLayersBack)
         {
             HeadCraniumLayers.transform.position = Vector3.Lerp(HeadCraniumLayers.transform.position, HeadRightPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (HeadCraniumLayers.transform.position.x == movePanelTempbackPos)
+            if (HeadCraniumLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(HeadCraniumLayers))
             {
                 moveCraniumLayersBack = false;
                 HeadCraniumLayers.transform.position = HeadOrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[HeadCraniumLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = HeadCraniumLayers.transform.position.x;
+            movePanelTempbackPos[HeadCraniumLayers] = HeadCraniumLayers.transform.position.x;
         }
         if (moveOrbitLayers)
         {
             HeadOrbitLayers.transform.position = Vector3.Lerp(HeadOrbitLayers.transform.position, HeadSubLayersPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (HeadOrbitLayers.transform.position.y == movePanelTempPos)
+            if (HeadOrbitLayers.transform.position.y == movePanelTempPos.GetValueOrDefault(HeadOrbitLayers))
             {
                 moveOrbitLayers = false;
                 HeadOrbitLayers.transform.position = HeadSubLayersPos.transform.position;
-                movePanelTempPos = -1000000.0f;
+                movePanelTempPos[HeadOrbitLayers] = -1000000.0f;
             }
-            movePanelTempPos = HeadOrbitLayers.transform.position.y;
+            movePanelTempPos[HeadOrbitLayers] = HeadOrbitLayers.transform.position.y;
         }
         if (moveOrbitLayersBack)
         {
             HeadOrbitLayers.transform.position = Vector3.Lerp(HeadOrbitLayers.transform.position, HeadRightPos.transform.position, MoveSpeed * Time.deltaTime);
-            if (HeadOrbitLayers.transform.position.x == movePanelTempbackPos)
+            if (HeadOrbitLayers.transform.position.x == movePanelTempbackPos.GetValueOrDefault(HeadOrbitLayers))
             {
                 moveOrbitLayersBack = false;
                 HeadOrbitLayers.transform.position = HeadOrigSubLayersPos.transform.position;
-                movePanelTempbackPos = -1000000.0f;
+                movePanelTempbackPos[HeadOrbitLayers] = -1000000.0f;
             }
-            movePanelTempbackPos = HeadOrbitLayers.transform.position.x;
+            movePanelTempbackPos[HeadOrbitLayers] = HeadOrbitLayers.transform.position.x;
         }
 
 
@@ -683,70 +683,70 @@ public class Region : MonoBehaviour {
         if (MoveSilhouetteBtn_Head)
         {
             SilhouetterBtn_Head.transform.position = Vector3.Lerp(SilhouetterBtn_Head.transform.position, SilhouetteBtnPos_Head.transform.position, MoveSpeed * Time.deltaTime);
-            if (SilhouetterBtn_Head.transform.position.y == movePanelTempPos)
+            if (SilhouetterBtn_Head.transform.position.y == movePanelTempPos.GetValueOrDefault(SilhouetterBtn_Head))
             {
                 MoveSilhouetteBtn_Head = false;
                 SilhouetterBtn_Head.transform.position = SilhouetteBtnPos_Head.transform.position;
-                movePanelTempPos = -1000000f;
+                movePanelTempPos[SilhouetterBtn_Head] = -1000000f;
             }
-            movePanelTempPos = SilhouetterBtn_Head.transform.position.y;
+            movePanelTempPos[SilhouetterBtn_Head] = SilhouetterBtn_Head.transform.position.y;
         }
         if (MoveSilhouetteButtonback_Head)
         {
             SilhouetterBtn_Head.transform.position = Vector3.Lerp(SilhouetterBtn_Head.transform.position, SilhouetteBtnOrigPos_Head.transform.position, MoveSpeed * Time.deltaTime);
-            if (SilhouetterBtn_Head.transform.position.y == movePanelTempbackPos)
+            if (SilhouetterBtn_Head.transform.position.y == movePanelTempbackPos.GetValueOrDefault(SilhouetterBtn_Head))
             {
                 MoveSilhouetteButtonback_Head = false;
                 SilhouetterBtn_Head.transform.position = SilhouetteBtnOrigPos_Head.transform.position;
-                movePanelTempbackPos = -1000000f;
+                movePanelTempbackPos[SilhouetterBtn_Head] = -1000000f;
             }
-            movePanelTempbackPos = SilhouetterBtn_Head.transform.position.y;
+            movePanelTempbackPos[SilhouetterBtn_Head] = SilhouetterBtn_Head.transform.position.y;
         }
 
         if (MoveSilhouetteBtn_Thorax)
         {
             SilhouetterBtn_Thorax.transform.position = Vector3.Lerp(SilhouetterBtn_Thorax.transform.position, SilhouetteBtnPos_Thorax.transform.position, MoveSpeed * Time.deltaTime);
-            if (SilhouetterBtn_Thorax.transform.position.y == movePanelTempPos)
+            if (SilhouetterBtn_Thorax.transform.position.y == movePanelTempPos.GetValueOrDefault(SilhouetterBtn_Thorax))
             {
                 MoveSilhouetteBtn_Thorax = false;
                 SilhouetterBtn_Thorax.transform.position = SilhouetteBtnPos_Thorax.transform.position;
-                movePanelTempPos = -1000000f;
+                movePanelTempPos[SilhouetterBtn_Thorax] = -1000000f;
             }
-            movePanelTempPos = SilhouetterBtn_Thorax.transform.position.y;
+            movePanelTempPos[SilhouetterBtn_Thorax] = SilhouetterBtn_Thorax.transform.position.y;
         }
         if (MoveSilhouetteButtonback_Thorax)
         {
             SilhouetterBtn_Thorax.transform.position = Vector3.Lerp(SilhouetterBtn_Thorax.transform.position, SilhouetteBtnOrigPos_Thorax.transform.position, MoveSpeed * Time.deltaTime);
-            if (SilhouetterBtn_Thorax.transform.position.y == movePanelTempbackPos)
+            if (SilhouetterBtn_Thorax.transform.position.y == movePanelTempbackPos.GetValueOrDefault(SilhouetterBtn_Thorax))
             {
                 MoveSilhouetteButtonback_Thorax = false;
                 SilhouetterBtn_Thorax.transform.position = SilhouetteBtnOrigPos_Thorax.transform.position;
-                movePanelTempbackPos = -1000000f;
+                movePanelTempbackPos[SilhouetterBtn_Thorax] = -1000000f;
             }
-            movePanelTempbackPos = SilhouetterBtn_Thorax.transform.position.y;
+            movePanelTempbackPos[SilhouetterBtn_Thorax] = SilhouetterBtn_Thorax.transform.position.y;
         }
 
         if (MoveSilhouetteBtn_Abdomen)
         {
             SilhouetterBtn_Abdomen.transform.position = Vector3.Lerp(SilhouetterBtn_Abdomen.transform.position, SilhouetteBtnPos_Abdomen.transform.position, MoveSpeed * Time.deltaTime);
-            if (SilhouetterBtn_Abdomen.transform.position.y == movePanelTempPos)
+            if (SilhouetterBtn_Abdomen.transform.position.y == movePanelTempPos.GetValueOrDefault(SilhouetterBtn_Abdomen))
             {
                 MoveSilhouetteBtn_Abdomen = false;
                 SilhouetterBtn_Abdomen.transform.position = SilhouetteBtnPos_Abdomen.transform.position;
-                movePanelTempPos = -1000000f;
+                movePanelTempPos[SilhouetterBtn_Abdomen] = -1000000f;
             }
-            movePanelTempPos = SilhouetterBtn_Abdomen.transform.position.y;
+            movePanelTempPos[SilhouetterBtn_Abdomen] = SilhouetterBtn_Abdomen.transform.position.y;
         }
         if (MoveSilhouetteButtonback_Abdomen)
         {
             SilhouetterBtn_Abdomen.transform.position = Vector3.Lerp(SilhouetterBtn_Abdomen.transform.position, SilhouetteBtnOrigPos_Abdomen.transform.position, MoveSpeed * Time.deltaTime);
-            if (SilhouetterBtn_Abdomen.transform.position.y == movePanelTempbackPos)
+            if (SilhouetterBtn_Abdomen.transform.position.y == movePanelTempbackPos.GetValueOrDefault(SilhouetterBtn_Abdomen))
             {
                 MoveSilhouetteButtonback_Abdomen = false;
                 SilhouetterBtn_Abdomen.transform.position = SilhouetteBtnOrigPos_Abdomen.transform.position;
-                movePanelTempbackPos = -1000000f;
+                movePanelTempbackPos[SilhouetterBtn_Abdomen] = -1000000f;
             }
-            movePanelTempbackPos = SilhouetterBtn_Abdomen.transform.position.y;
+            movePanelTempbackPos[SilhouetterBtn_Abdomen] = SilhouetterBtn_Abdomen.transform.position.y;
         }
 
     }
@@ -767,14 +767,15 @@ public class Region : MonoBehaviour {
 				FullBunnyScreen.moveButtons = true;
 				FullBunnyScreen.currentScreen = ButtonLogic.ActiveScreen.Head_Ventral;
                 // The fade restores alphas saved when the view was last left. Before the first
-                // save the list is empty and nothing is faded. Saving appends every time, so
-                // indices 0..n-1 always read the first saved set.
+                // save the list is empty and nothing is faded. Indices 0..n-1 read the first set
+                // saved since the view was last opened, and the list is emptied once read.
                 for (int t = 0; t < HeadVentralImages.Length; t++) {
                     if (ventralHeadAlphaChannel.Count > 0)
                     {
                         StartCoroutine(FadeBack(ventralHeadAlphaChannel[t], changeTime, HeadVentralImages[t]));
                     }
                 }
+                ventralHeadAlphaChannel.Clear();
                 // This fade runs whenever the head view opens, whatever the thorax skin's state.
                 StartCoroutine(FadeBack(0.0f, changeTime, ThoraxSkin.GetComponent<Image>()));
                 // Region buttons stay disabled while a regional view is open.
@@ -801,6 +802,7 @@ public class Region : MonoBehaviour {
                     StartCoroutine(FadeBack(ventralThoraxAlphaChannel[t], changeTime, ThoraxVentralImages[t]));
                 }
             }
+            ventralThoraxAlphaChannel.Clear();
                 foreach (var button in regionBtns)
                 {
                     button.interactable = false;
@@ -824,6 +826,7 @@ public class Region : MonoBehaviour {
 						StartCoroutine(FadeBack(ventralAbdomenAlphaChannel[t], changeTime, AbdomenVentralImages[t]));
 					}
 				}
+				ventralAbdomenAlphaChannel.Clear();
 				foreach (var button in regionBtns)
 				{
 					button.interactable = false;
@@ -1722,10 +1725,10 @@ public class Region : MonoBehaviour {
 
         StartCoroutine(FadeTo(1.0f, changeTime, HeadBunny.GetComponent<Image>()));
         
-        // The skin fades in only if it was left on by ToggleSkin.
+        // The skin fades in only if it was left on by ToggleSkin, to the opacity it last chose.
         if (HeadSkin.activeSelf == true)
         {
-            StartCoroutine(FadeTo(1.0f, changeTime, HeadSkin.GetComponent<Image>()));
+            StartCoroutine(FadeTo(OpacityVersion_Head == 1 ? .5f : 1.0f, changeTime, HeadSkin.GetComponent<Image>()));
         }
 
 	
@@ -1741,7 +1744,7 @@ public class Region : MonoBehaviour {
         
         if (ThoraxSkin.activeSelf == true)
         {
-            StartCoroutine(FadeTo(1.0f, changeTime, ThoraxSkin.GetComponent<Image>()));
+            StartCoroutine(FadeTo(OpacityVersion_Thorax == 1 ? .5f : 1.0f, changeTime, ThoraxSkin.GetComponent<Image>()));
         }
        
         
@@ -1757,7 +1760,7 @@ public class Region : MonoBehaviour {
         
         if (AbdomenSkin.activeSelf == true)
 			{
-			StartCoroutine(FadeTo(1.0f, changeTime, AbdomenSkin.GetComponent<Image>()));
+			StartCoroutine(FadeTo(OpacityVersion_Abdomen == 1 ? .5f : 1.0f, changeTime, AbdomenSkin.GetComponent<Image>()));
 			}
 
 		}

@@ -180,6 +180,8 @@ namespace UnityEngine
     {
         public Vector3(float x, float y) : this(x, y, 0) { }
 
+        public static Vector3 one => new Vector3(1, 1, 1);
+
         public float sqrMagnitude => x * x + y * y + z * z;
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);

@@ -1,6 +1,7 @@
 // A small replacement for the Vectrosity line library, written from Draw's calls. A line keeps its
-// points and its colour and owns an object under "VectorCanvas" from its construction. There is no
-// renderer, so Draw and Draw3D have nothing to put on screen.
+// points, 2D or 3D as it was made (the other list is null), and its colour, and owns an object
+// under "VectorCanvas" from its construction. There is no renderer, so Draw and Draw3D have
+// nothing to put on screen.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -14,8 +15,8 @@ namespace Vectrosity
     {
         static GameObject canvas;
 
-        public List<Vector2> points2 = new List<Vector2>();
-        public List<Vector3> points3 = new List<Vector3>();
+        public List<Vector2> points2;
+        public List<Vector3> points3;
         public int endPointsUpdate;
         public bool smoothWidth;
         public bool continuousTexture;

@@ -37,7 +37,11 @@ public class DrawingTests : PlayerTest
         Frames();
         At(Logic.drawToolOrigPos, Logic.drawTool);
         Drag((500, 500), (600, 600));
-        Assert.DoesNotContain(scene.Draw.lines, l => l.points2.Contains(new Vector2(600, 600)));
+        Assert.Empty(scene.Draw.lines);
+        Click("Draw_Button");
+        scene.Draw.line3D = true;
+        Drag((10, 10), (50, 50));
+        Assert.Equal(2, Assert.Single(scene.Draw.lines).points3.Count);
     }
 
     [Fact]

@@ -88,7 +88,8 @@ public class FullBodyTests : PlayerTest
         Frames();
         var models = scene.FullBodyModels;
         var button = Logic.bottomPanelbuttons[1];
-        At(models.RibCagePos, models.RibCage);
+        Assert.Empty(Moving(models));
+        Assert.Equal(models.RibCagePos.transform.position, models.RibCage.transform.position);
         foreach (var (on, marker) in new[] { (false, models.RibCageOrigPos), (true, models.RibCagePos) })
         {
             Click("Rib Cage");
@@ -107,6 +108,8 @@ public class FullBodyTests : PlayerTest
         Click("Male Urogenital");
         Assert.True(Logic.FullBodyImages[6].gameObject.activeSelf);
         Assert.False(Logic.FullBodyImages[5].gameObject.activeSelf);
+        Frames();
+        At(scene.FullBodyModels.FemaleUroOrigPos, scene.FullBodyModels.FemaleUrogenital);
         Click("Female Urogenital");
         Assert.True(Logic.FullBodyImages[5].gameObject.activeSelf);
         Assert.False(Logic.FullBodyImages[6].gameObject.activeSelf);

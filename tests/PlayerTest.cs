@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -45,6 +47,10 @@ public abstract class PlayerTest : IDisposable
     protected static void At(GameObject marker, GameObject moved) =>
         Assert.True((moved.transform.position - marker.transform.position).sqrMagnitude < 1e-4,
             $"{moved.name} at {moved.transform.position}, not on {marker.name} at {marker.transform.position}");
+
+    /// <summary>The slide flags of a models behaviour that are still set.</summary>
+    protected static IEnumerable<string> Moving(MonoBehaviour models) =>
+        models.GetType().GetFields().Where(f => f.FieldType == typeof(bool) && (bool)f.GetValue(models)).Select(f => f.Name);
 
     protected static Color Html(string html)
     {

@@ -72,9 +72,11 @@ public class RegionTests : PlayerTest
         var images = Region.ThoraxVentralImages;
         Click("Internal Organs");
         Click("Thymus");
+        Click("Phrenic Nerve");
         Frames();
         Assert.True(images[2].gameObject.activeSelf);
-        At(models.ThymusPos, models.Thymus);
+        Assert.Empty(Moving(models));
+        Assert.Equal(models.ThymusPos.transform.position, models.Thymus.transform.position);
         Click("Thymus");
         Frames();
         Assert.False(images[2].gameObject.activeSelf);
@@ -105,6 +107,9 @@ public class RegionTests : PlayerTest
 
         Click("Abdominal Cavity");
         Assert.Equal(new[] { true, true, true }, new[] { state[1], state[29], state[30] });
+        Frames();
+        Assert.Empty(Moving(models));
+        Assert.Equal(models.AbdominalPos_2.transform.position, models.Abdominal_2.transform.position);
         Assert.Same(Logic.pressedButton, Region.AbdomenBottomPanelButtons[30].GetComponent<Image>().sprite);
         Click("Abdominal Cavity (2)");
         Assert.Equal(new[] { false, false, false }, new[] { state[1], state[29], state[30] });
@@ -143,6 +148,10 @@ public class RegionTests : PlayerTest
         Assert.Equal(0, Logic.MoreLayersArrow.transform.rotation.z, 5);
         At(Region.AbdomenSubLayersPos, Region.AbdomenDigestiveLayers);
         At(Region.AbdomenOrigSubLayersPos, Region.AbdomenDigestiveLayers_2);
+        Click("Female Urogenital");
+        Frames();
+        Assert.False(Region.moveMoreLayersBtnBack || Region.MoveAbdomenFemaleLayers);
+        Assert.Equal(Region.moreLayersDigestBtn_OrigPos.transform.position, Region.moreLayersDigest_btn.transform.position);
     }
 
     [Fact]
@@ -151,9 +160,11 @@ public class RegionTests : PlayerTest
         OpenRegion("Head_Region_Button");
         Click("Orbit");
         Click("Lacrimal Duct");
+        Click("Globe");
         Frames();
         Assert.True(Region.HeadVentralImages[10].gameObject.activeSelf);
-        At(scene.HeadModels.LacrimalDuctPos, scene.HeadModels.LacrimalDuct);
+        Assert.Empty(Moving(scene.HeadModels));
+        Assert.Equal(scene.HeadModels.LacrimalDuctPos.transform.position, scene.HeadModels.LacrimalDuct.transform.position);
     }
 
     [Fact]
@@ -165,6 +176,11 @@ public class RegionTests : PlayerTest
         Click("SilhouetterBtn_Thorax");
         Assert.Equal(("SKIN - 50%", 0.5f, true), (button.GetComponentInChildren<Text>().text, Alpha(skin), skin.activeSelf));
         Assert.Equal(Region.zero, button.GetComponent<Image>().color);
+        Click("Region_Button");
+        Frames(60);
+        Click("Thorax_Region_Button");
+        Frames(60);
+        Assert.Equal(0.5f, Alpha(skin));
         Click("SilhouetterBtn_Thorax");
         Assert.Equal(("SKIN - 100%", 1f, true), (button.GetComponentInChildren<Text>().text, Alpha(skin), skin.activeSelf));
         Assert.Equal(Region.one, button.GetComponent<Image>().color);
@@ -184,6 +200,23 @@ public class RegionTests : PlayerTest
         Assert.DoesNotContain(true, Region.ThoraxBottomButtonState.Take(16));
         Assert.All(Region.ThoraxVentralImages, i => Assert.False(i.gameObject.activeSelf));
         Assert.True(Region.ThoraxBottomButtonState[17]);
+    }
+
+    [Fact]
+    public void AReopenedRegionRestoresTheLayerOpacityItWasLeftWith()
+    {
+        OpenRegion("Thorax_Region_Button");
+        Click("Internal Organs");
+        Click("Thymus");
+        foreach (var alpha in new[] { Logic.OpacityAmount, 1 })
+        {
+            Click("Thymus/Opacity");
+            Click("Region_Button");
+            Frames(60);
+            Click("Thorax_Region_Button");
+            Frames(60);
+            Assert.Equal(alpha, Region.ThoraxVentralImages[2].color.a);
+        }
     }
 
     [Fact]
