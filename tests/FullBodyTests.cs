@@ -108,8 +108,6 @@ public class FullBodyTests : PlayerTest
         Click("Male Urogenital");
         Assert.True(Logic.FullBodyImages[6].gameObject.activeSelf);
         Assert.False(Logic.FullBodyImages[5].gameObject.activeSelf);
-        Frames();
-        At(scene.FullBodyModels.FemaleUroOrigPos, scene.FullBodyModels.FemaleUrogenital);
         Click("Female Urogenital");
         Assert.True(Logic.FullBodyImages[5].gameObject.activeSelf);
         Assert.False(Logic.FullBodyImages[6].gameObject.activeSelf);

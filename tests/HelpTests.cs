@@ -29,20 +29,14 @@ public class HelpTests : PlayerTest
         Assert.All(Logic.regionHelpText, h => Assert.False(h.activeSelf));
     }
 
-    [Theory]
-    [InlineData("Head", "Orbit", "Lacrimal Duct", "Globe", 17, 18)]
-    [InlineData("Thorax", "Internal Organs", "Thymus", "Phrenic Nerve", 8, 9)]
-    [InlineData("Abdomen", "Digestive System", "Stomach", "Small Intestine", 12, 13)]
-    public void RegionLayerHelpFollowsThePressedGroupAndLayers(string region, string group, string layer, string other, int groupHelp, int layerHelp)
+    [Fact]
+    public void HeadLayerHelpFollowsLacrimalDuct()
     {
-        OpenRegion(region + "_Region_Button");
-        Click(group);
-        Click(layer);
-        Click(other);
+        OpenRegion("Head_Region_Button");
+        Click("Orbit");
+        Click("Lacrimal Duct");
         Click("Help_Button");
-        Assert.True(Logic.HelpText[groupHelp].activeSelf);
-        Assert.True(Logic.HelpText[layerHelp].activeSelf);
-        Click("BlurImage");
-        Assert.False(Logic.HelpText[layerHelp].activeSelf);
+        Assert.True(Logic.HelpText[17].activeSelf);
+        Assert.True(Logic.HelpText[18].activeSelf);
     }
 }

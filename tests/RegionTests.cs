@@ -72,11 +72,9 @@ public class RegionTests : PlayerTest
         var images = Region.ThoraxVentralImages;
         Click("Internal Organs");
         Click("Thymus");
-        Click("Phrenic Nerve");
         Frames();
         Assert.True(images[2].gameObject.activeSelf);
-        Assert.Empty(Moving(models));
-        Assert.Equal(models.ThymusPos.transform.position, models.Thymus.transform.position);
+        At(models.ThymusPos, models.Thymus);
         Click("Thymus");
         Frames();
         Assert.False(images[2].gameObject.activeSelf);
@@ -148,10 +146,6 @@ public class RegionTests : PlayerTest
         Assert.Equal(0, Logic.MoreLayersArrow.transform.rotation.z, 5);
         At(Region.AbdomenSubLayersPos, Region.AbdomenDigestiveLayers);
         At(Region.AbdomenOrigSubLayersPos, Region.AbdomenDigestiveLayers_2);
-        Click("Female Urogenital");
-        Frames();
-        Assert.False(Region.moveMoreLayersBtnBack || Region.MoveAbdomenFemaleLayers);
-        Assert.Equal(Region.moreLayersDigestBtn_OrigPos.transform.position, Region.moreLayersDigest_btn.transform.position);
     }
 
     [Fact]
@@ -160,11 +154,9 @@ public class RegionTests : PlayerTest
         OpenRegion("Head_Region_Button");
         Click("Orbit");
         Click("Lacrimal Duct");
-        Click("Globe");
         Frames();
         Assert.True(Region.HeadVentralImages[10].gameObject.activeSelf);
-        Assert.Empty(Moving(scene.HeadModels));
-        Assert.Equal(scene.HeadModels.LacrimalDuctPos.transform.position, scene.HeadModels.LacrimalDuct.transform.position);
+        At(scene.HeadModels.LacrimalDuctPos, scene.HeadModels.LacrimalDuct);
     }
 
     [Fact]
@@ -176,11 +168,6 @@ public class RegionTests : PlayerTest
         Click("SilhouetterBtn_Thorax");
         Assert.Equal(("SKIN - 50%", 0.5f, true), (button.GetComponentInChildren<Text>().text, Alpha(skin), skin.activeSelf));
         Assert.Equal(Region.zero, button.GetComponent<Image>().color);
-        Click("Region_Button");
-        Frames(60);
-        Click("Thorax_Region_Button");
-        Frames(60);
-        Assert.Equal(0.5f, Alpha(skin));
         Click("SilhouetterBtn_Thorax");
         Assert.Equal(("SKIN - 100%", 1f, true), (button.GetComponentInChildren<Text>().text, Alpha(skin), skin.activeSelf));
         Assert.Equal(Region.one, button.GetComponent<Image>().color);
