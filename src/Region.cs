@@ -1,10 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Vectrosity;
 
 public class Region : MonoBehaviour {
 

@@ -90,14 +90,3 @@ namespace UnityEngine.UI
         internal override void Press() => isOn = !isOn;
     }
 }
-
-// Two scripts name these namespaces in a using directive and use nothing from them.
-namespace UnityEngine.SceneManagement
-{
-    public static class SceneManager { }
-}
-
-namespace UnityEngine.EventSystems
-{
-    public class EventSystem : Behaviour { }
-}
