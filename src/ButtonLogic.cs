@@ -154,15 +154,13 @@ public class ButtonLogic : MonoBehaviour
         bottomButtonState = new List<bool>();
         foreach (Button b in bottomPanelbuttons)
         {
-            bool state = false;
-            bottomButtonState.Add(state);
+            bottomButtonState.Add(false);
         }
         //Sets the buttons state to off and gets a list of buttons in the scene
         sideButtonState = new List<bool>();
         foreach (Button b in sidePanelButtons)
         {
-            bool state = false;
-            sideButtonState.Add(state);
+            sideButtonState.Add(false);
         }
 
     }

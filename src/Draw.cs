@@ -180,8 +180,7 @@ public class Draw : MonoBehaviour {
 	public Vector2 RandomPoint() {
 		// The integer overload of Random.Range excludes its maximum, so x stays below
 		// Screen.width.
-		Vector2 s = new Vector2(Random.Range(0, Screen.width), Random.Range(0, Screen.height));
-		return s;
+		return new Vector2(Random.Range(0, Screen.width), Random.Range(0, Screen.height));
 	}
 
 

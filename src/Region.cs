@@ -134,18 +134,15 @@ public class Region : MonoBehaviour {
         // would shift every index.
         foreach (var b in ThoraxBottomPanelButtons)
         {
-           bool time = false;
-            ThoraxBottomButtonState.Add(time);
+            ThoraxBottomButtonState.Add(false);
         }
 		foreach (var b in AbdomenBottomPanelButtons)
 		{
-			bool time = false;
-			AbdomenBottomButtonState.Add(time);
+			AbdomenBottomButtonState.Add(false);
 		}
         foreach (var b in HeadBottomPanelButtons)
         {
-            bool time = false;
-            HeadBottomButtonState.Add(time);
+            HeadBottomButtonState.Add(false);
         }
         MoveHeadLayerButtons   = false;
         MoveHeadLayerButtonsBack = false;
@@ -1612,26 +1609,18 @@ public class Region : MonoBehaviour {
 		// sets the target.
 		for (float t = 0.0f; t < 1.0f; t += Time.deltaTime / aTime)
 		{
-			Color newColor = new Color(1, 1, 1, Mathf.Lerp(alpha, aValue, t));
-			image.color = newColor;
+			image.color = new Color(1, 1, 1, Mathf.Lerp(alpha, aValue, t));
             if (image.gameObject.GetComponent<Button>())
             {
-                Color c = new Color(0, 0, 0, Mathf.Lerp(alpha, aValue, t));
-                (image.gameObject.GetComponent<Button>()).GetComponentInChildren<Text>().color = c;
+                image.gameObject.GetComponent<Button>().GetComponentInChildren<Text>().color = new Color(0, 0, 0, Mathf.Lerp(alpha, aValue, t));
             }
 			yield return null;
 		}
 
+        image.color = new Color(1, 1, 1, aValue);
         if (image.gameObject.GetComponent<Button>())
         {
-        }
-
-        Color newCOlor = new Color(1, 1, 1 , aValue);
-        image.color = newCOlor;
-        if (image.gameObject.GetComponent<Button>())
-        {
-            newCOlor = new Color(0, 0, 0, aValue);
-            (image.gameObject.GetComponent<Button>()).GetComponentInChildren<Text>().color = newCOlor;
+            image.gameObject.GetComponent<Button>().GetComponentInChildren<Text>().color = new Color(0, 0, 0, aValue);
         }
 	}
 
@@ -1641,18 +1630,13 @@ public class Region : MonoBehaviour {
 	/// </summary>
 	private IEnumerator FadeBack(float aValue, float aTime, Image image)
 	{
-        if (image.gameObject.GetComponent<Button>())
-        {
-        }
         float alpha = image.color.a;
 		for (float t = 0.0f; t < 1.0f; t += Time.deltaTime / aTime)
 		{
-			Color newColor = new Color(1, 1, 1, Mathf.Lerp(alpha, aValue, t));
-			image.color = newColor;
+			image.color = new Color(1, 1, 1, Mathf.Lerp(alpha, aValue, t));
             if (image.gameObject.GetComponent<Button>())
             {
-                Color c = new Color(0, 0, 0, Mathf.Lerp(alpha, aValue, t));
-                (image.gameObject.GetComponent<Button>()).GetComponentInChildren<Text>().color = c;
+                image.gameObject.GetComponent<Button>().GetComponentInChildren<Text>().color = new Color(0, 0, 0, Mathf.Lerp(alpha, aValue, t));
               
                 
             }
@@ -1667,12 +1651,10 @@ public class Region : MonoBehaviour {
             }
 			yield return null;
 		}
-        Color newCOlor = new Color(1, 1, 1, aValue);
-        image.color = newCOlor;
+        image.color = new Color(1, 1, 1, aValue);
         if (image.gameObject.GetComponent<Button>())
         {
-            newCOlor = new Color(0, 0, 0, aValue);
-            (image.gameObject.GetComponent<Button>()).GetComponentInChildren<Text>().color = newCOlor;
+            image.gameObject.GetComponent<Button>().GetComponentInChildren<Text>().color = new Color(0, 0, 0, aValue);
         }
 
        
