@@ -53,7 +53,7 @@ public class BottomPanelAbdomen : MonoBehaviour
     /// One value per part: the local position it had on the previous frame. Parts that move in
     /// the same frames each compare against their own value.
     /// </summary>
-    private Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
+    private Dictionary<GameObject, Vector3> previousLocalPos = new Dictionary<GameObject, Vector3>();
     /// <summary>
     /// This is the fraction of the remaining gap covered per second, used as the Lerp factor. For
     /// example, 5 at a 0.02 s frame gives t = 0.1, so each frame covers 10% of what is left and
@@ -174,7 +174,7 @@ public class BottomPanelAbdomen : MonoBehaviour
 
     /// <summary>
     /// Each part is handled by two blocks of the same shape: one toward its display marker and one
-    /// back to its resting marker. Each part keeps its own moveBtnsTempPos value, so block order
+    /// back to its resting marker. Each part keeps its own previousLocalPos value, so block order
     /// does not matter.
     /// </summary>
     private void Update()
@@ -191,7 +191,7 @@ public class BottomPanelAbdomen : MonoBehaviour
             // previous frame using exact float equality. It passes once a frame changes nothing,
             // which happens when the step has become smaller than float rounding at that
             // magnitude.
-            if (ScentGland.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ScentGland))
+            if (ScentGland.transform.localPosition == previousLocalPos.GetValueOrDefault(ScentGland))
             {
                 MoveScentGland = false;
                 // Snapping removes the last sub-rounding gap, so the part ends exactly on the
@@ -199,106 +199,106 @@ public class BottomPanelAbdomen : MonoBehaviour
                 ScentGland.transform.position = ScentGlandPos.transform.position;
                 // This sentinel lies far outside any local position in the scene. Because of that,
                 // the part's next move cannot match on its first frame and stop immediately.
-                moveBtnsTempPos[ScentGland] = Vector3.one * -1000000000;
+                previousLocalPos[ScentGland] = Vector3.one * -1000000000;
             }
             // The flag is checked again so a block that has just finished keeps the sentinel
             // instead of storing its own final position.
             if (MoveScentGland)
-                moveBtnsTempPos[ScentGland] = ScentGland.transform.localPosition;
+                previousLocalPos[ScentGland] = ScentGland.transform.localPosition;
         }
         // Return motion for the scent gland, using the same stop rule toward the resting marker.
         if (MoveScentGlandBack)
         {
             ScentGland.transform.position = Vector3.Lerp(ScentGland.transform.position, ScentGlandOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ScentGland.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ScentGland))
+            if (ScentGland.transform.localPosition == previousLocalPos.GetValueOrDefault(ScentGland))
             {
                 MoveScentGlandBack = false;
                 ScentGland.transform.position = ScentGlandOrigPos.transform.position;
-                moveBtnsTempPos[ScentGland] = Vector3.one * -1000000000;
+                previousLocalPos[ScentGland] = Vector3.one * -1000000000;
             }
             if (MoveScentGlandBack)
-                moveBtnsTempPos[ScentGland] = ScentGland.transform.localPosition;
+                previousLocalPos[ScentGland] = ScentGland.transform.localPosition;
         }
 
         // Rib cage out.
         if (MoveRibCage)
         {
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCagePos.transform.position, moveSpeed * Time.deltaTime);
-            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
+            if (RibCage.transform.localPosition == previousLocalPos.GetValueOrDefault(RibCage))
             {
                 MoveRibCage = false;
                 RibCage.transform.position = RibCagePos.transform.position;
-                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000;
+                previousLocalPos[RibCage] = Vector3.one * -1000000000;
             }
             if (MoveRibCage)
-                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
+                previousLocalPos[RibCage] = RibCage.transform.localPosition;
         }
         // Rib cage back to rest.
         if (MoveRibCageBack)
         {
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCageOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
+            if (RibCage.transform.localPosition == previousLocalPos.GetValueOrDefault(RibCage))
             {
                 MoveRibCageBack = false;
                 RibCage.transform.position = RibCageOrigPos.transform.position;
-                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000;
+                previousLocalPos[RibCage] = Vector3.one * -1000000000;
             }
             if (MoveRibCageBack)
-                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
+                previousLocalPos[RibCage] = RibCage.transform.localPosition;
         }
 
         // Vulva out.
         if (MoveVulva)
         {
             Vulva.transform.position = Vector3.Lerp(Vulva.transform.position, VulvaPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Vulva.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Vulva))
+            if (Vulva.transform.localPosition == previousLocalPos.GetValueOrDefault(Vulva))
             {
                 MoveVulva = false;
                 Vulva.transform.position = VulvaPos.transform.position;
-                moveBtnsTempPos[Vulva] = Vector3.one * -1000000000;
+                previousLocalPos[Vulva] = Vector3.one * -1000000000;
             }
             if (MoveVulva)
-                moveBtnsTempPos[Vulva] = Vulva.transform.localPosition;
+                previousLocalPos[Vulva] = Vulva.transform.localPosition;
         }
         // Vulva back to rest.
         if (MoveVulvaBack)
         {
             Vulva.transform.position = Vector3.Lerp(Vulva.transform.position, VulvaOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Vulva.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Vulva))
+            if (Vulva.transform.localPosition == previousLocalPos.GetValueOrDefault(Vulva))
             {
                 MoveVulvaBack = false;
                 Vulva.transform.position = VulvaOrigPos.transform.position;
-                moveBtnsTempPos[Vulva] = Vector3.one * -1000000000;
+                previousLocalPos[Vulva] = Vector3.one * -1000000000;
             }
             if (MoveVulvaBack)
-                moveBtnsTempPos[Vulva] = Vulva.transform.localPosition;
+                previousLocalPos[Vulva] = Vulva.transform.localPosition;
         }
 
         // Anus out.
         if (MoveAnus)
         {
             Anus.transform.position = Vector3.Lerp(Anus.transform.position, AnusPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Anus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Anus))
+            if (Anus.transform.localPosition == previousLocalPos.GetValueOrDefault(Anus))
             {
                 MoveAnus = false;
                 Anus.transform.position = AnusPos.transform.position;
-                moveBtnsTempPos[Anus] = Vector3.one * -1000000000;
+                previousLocalPos[Anus] = Vector3.one * -1000000000;
             }
             if (MoveAnus)
-                moveBtnsTempPos[Anus] = Anus.transform.localPosition;
+                previousLocalPos[Anus] = Anus.transform.localPosition;
         }
         // Anus back to rest.
         if (MoveAnusBack)
         {
             Anus.transform.position = Vector3.Lerp(Anus.transform.position, AnusOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Anus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Anus))
+            if (Anus.transform.localPosition == previousLocalPos.GetValueOrDefault(Anus))
             {
                 MoveAnusBack = false;
                 Anus.transform.position = AnusOrigPos.transform.position;
-                moveBtnsTempPos[Anus] = Vector3.one * -1000000000;
+                previousLocalPos[Anus] = Vector3.one * -1000000000;
             }
             if (MoveAnusBack)
-                moveBtnsTempPos[Anus] = Anus.transform.localPosition;
+                previousLocalPos[Anus] = Anus.transform.localPosition;
         }
 
         //Shaved Abdomen
@@ -307,28 +307,28 @@ public class BottomPanelAbdomen : MonoBehaviour
             // Moving this layer out is what ShavedClear accompanies in MoveToggle. The other
             // buttons close it through button 25.
             ShavedAbdomen.transform.position = Vector3.Lerp(ShavedAbdomen.transform.position, ShavedAbdomenPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ShavedAbdomen.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ShavedAbdomen))
+            if (ShavedAbdomen.transform.localPosition == previousLocalPos.GetValueOrDefault(ShavedAbdomen))
             {
                 MoveShavedAbdomen = false;
                 ShavedAbdomen.transform.position = ShavedAbdomenPos.transform.position;
-                moveBtnsTempPos[ShavedAbdomen] = Vector3.one * -1000000000;
+                previousLocalPos[ShavedAbdomen] = Vector3.one * -1000000000;
             }
             if (MoveShavedAbdomen)
-                moveBtnsTempPos[ShavedAbdomen] = ShavedAbdomen.transform.localPosition;
+                previousLocalPos[ShavedAbdomen] = ShavedAbdomen.transform.localPosition;
         }
         if (MoveShavedAbdomenBack)
         {
             // The shaved layer returns here when button 25 is toggled off, including when another
             // part's button triggers it.
             ShavedAbdomen.transform.position = Vector3.Lerp(ShavedAbdomen.transform.position, ShavedAbdomenOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ShavedAbdomen.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ShavedAbdomen))
+            if (ShavedAbdomen.transform.localPosition == previousLocalPos.GetValueOrDefault(ShavedAbdomen))
             {
                 MoveShavedAbdomenBack = false;
                 ShavedAbdomen.transform.position = ShavedAbdomenOrigPos.transform.position;
-                moveBtnsTempPos[ShavedAbdomen] = Vector3.one * -1000000000;
+                previousLocalPos[ShavedAbdomen] = Vector3.one * -1000000000;
             }
             if (MoveShavedAbdomenBack)
-                moveBtnsTempPos[ShavedAbdomen] = ShavedAbdomen.transform.localPosition;
+                previousLocalPos[ShavedAbdomen] = ShavedAbdomen.transform.localPosition;
         }
 
         //Superficial Muscles
@@ -336,27 +336,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Superficial muscles out.
             SuperficialMuscles.transform.position = Vector3.Lerp(SuperficialMuscles.transform.position, SuperficialMusclesPos.transform.position, moveSpeed * Time.deltaTime);
-            if (SuperficialMuscles.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SuperficialMuscles))
+            if (SuperficialMuscles.transform.localPosition == previousLocalPos.GetValueOrDefault(SuperficialMuscles))
             {
                 MoveSuperficialMuscles = false;
                 SuperficialMuscles.transform.position = SuperficialMusclesPos.transform.position;
-                moveBtnsTempPos[SuperficialMuscles] = Vector3.one * -1000000000;
+                previousLocalPos[SuperficialMuscles] = Vector3.one * -1000000000;
             }
             if (MoveSuperficialMuscles)
-                moveBtnsTempPos[SuperficialMuscles] = SuperficialMuscles.transform.localPosition;
+                previousLocalPos[SuperficialMuscles] = SuperficialMuscles.transform.localPosition;
         }
         if (MoveSuperficialMusclesBack)
         {
             // Superficial muscles back to rest.
             SuperficialMuscles.transform.position = Vector3.Lerp(SuperficialMuscles.transform.position, SuperficialMusclesOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (SuperficialMuscles.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SuperficialMuscles))
+            if (SuperficialMuscles.transform.localPosition == previousLocalPos.GetValueOrDefault(SuperficialMuscles))
             {
                 MoveSuperficialMusclesBack = false;
                 SuperficialMuscles.transform.position = SuperficialMusclesOrigPos.transform.position;
-                moveBtnsTempPos[SuperficialMuscles] = Vector3.one * -1000000000;
+                previousLocalPos[SuperficialMuscles] = Vector3.one * -1000000000;
             }
             if (MoveSuperficialMusclesBack)
-                moveBtnsTempPos[SuperficialMuscles] = SuperficialMuscles.transform.localPosition;
+                previousLocalPos[SuperficialMuscles] = SuperficialMuscles.transform.localPosition;
         }
 
         //Inguinal Ligament
@@ -364,27 +364,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Inguinal ligament out.
             InguinalLigament.transform.position = Vector3.Lerp(InguinalLigament.transform.position, InguinalLigamentPos.transform.position, moveSpeed * Time.deltaTime);
-            if (InguinalLigament.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(InguinalLigament))
+            if (InguinalLigament.transform.localPosition == previousLocalPos.GetValueOrDefault(InguinalLigament))
             {
                 MoveInguinalLigament = false;
                 InguinalLigament.transform.position = InguinalLigamentPos.transform.position;
-                moveBtnsTempPos[InguinalLigament] = Vector3.one * -1000000000;
+                previousLocalPos[InguinalLigament] = Vector3.one * -1000000000;
             }
             if (MoveInguinalLigament)
-                moveBtnsTempPos[InguinalLigament] = InguinalLigament.transform.localPosition;
+                previousLocalPos[InguinalLigament] = InguinalLigament.transform.localPosition;
         }
         if (MoveInguinalLigamentBack)
         {
             // Inguinal ligament back to rest.
             InguinalLigament.transform.position = Vector3.Lerp(InguinalLigament.transform.position, InguinalLigamentOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (InguinalLigament.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(InguinalLigament))
+            if (InguinalLigament.transform.localPosition == previousLocalPos.GetValueOrDefault(InguinalLigament))
             {
                 MoveInguinalLigamentBack = false;
                 InguinalLigament.transform.position = InguinalLigamentOrigPos.transform.position;
-                moveBtnsTempPos[InguinalLigament] = Vector3.one * -1000000000;
+                previousLocalPos[InguinalLigament] = Vector3.one * -1000000000;
             }
             if (MoveInguinalLigamentBack)
-                moveBtnsTempPos[InguinalLigament] = InguinalLigament.transform.localPosition;
+                previousLocalPos[InguinalLigament] = InguinalLigament.transform.localPosition;
         }
 
         //Pelvis
@@ -392,27 +392,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Pelvis out.
             Pelvis.transform.position = Vector3.Lerp(Pelvis.transform.position, PelvisPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Pelvis.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Pelvis))
+            if (Pelvis.transform.localPosition == previousLocalPos.GetValueOrDefault(Pelvis))
             {
                 MovePelvis = false;
                 Pelvis.transform.position = PelvisPos.transform.position;
-                moveBtnsTempPos[Pelvis] = Vector3.one * -1000000000;
+                previousLocalPos[Pelvis] = Vector3.one * -1000000000;
             }
             if (MovePelvis)
-                moveBtnsTempPos[Pelvis] = Pelvis.transform.localPosition;
+                previousLocalPos[Pelvis] = Pelvis.transform.localPosition;
         }
         if (MovePelvisBack)
         {
             // Pelvis back to rest.
             Pelvis.transform.position = Vector3.Lerp(Pelvis.transform.position, PelvisOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Pelvis.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Pelvis))
+            if (Pelvis.transform.localPosition == previousLocalPos.GetValueOrDefault(Pelvis))
             {
                 MovePelvisBack = false;
                 Pelvis.transform.position = PelvisOrigPos.transform.position;
-                moveBtnsTempPos[Pelvis] = Vector3.one * -1000000000;
+                previousLocalPos[Pelvis] = Vector3.one * -1000000000;
             }
             if (MovePelvisBack)
-                moveBtnsTempPos[Pelvis] = Pelvis.transform.localPosition;
+                previousLocalPos[Pelvis] = Pelvis.transform.localPosition;
         }
 
         //Ascending Colon
@@ -420,27 +420,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Ascending colon out.
             AscendingColon.transform.position = Vector3.Lerp(AscendingColon.transform.position, AscendingColonPos.transform.position, moveSpeed * Time.deltaTime);
-            if (AscendingColon.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(AscendingColon))
+            if (AscendingColon.transform.localPosition == previousLocalPos.GetValueOrDefault(AscendingColon))
             {
                 MoveAscendingColon = false;
                 AscendingColon.transform.position = AscendingColonPos.transform.position;
-                moveBtnsTempPos[AscendingColon] = Vector3.one * -1000000000;
+                previousLocalPos[AscendingColon] = Vector3.one * -1000000000;
             }
             if (MoveAscendingColon)
-                moveBtnsTempPos[AscendingColon] = AscendingColon.transform.localPosition;
+                previousLocalPos[AscendingColon] = AscendingColon.transform.localPosition;
         }
         if (MoveAscendingColonBack)
         {
             // Ascending colon back to rest.
             AscendingColon.transform.position = Vector3.Lerp(AscendingColon.transform.position, AscendingColonOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (AscendingColon.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(AscendingColon))
+            if (AscendingColon.transform.localPosition == previousLocalPos.GetValueOrDefault(AscendingColon))
             {
                 MoveAscendingColonBack = false;
                 AscendingColon.transform.position = AscendingColonOrigPos.transform.position;
-                moveBtnsTempPos[AscendingColon] = Vector3.one * -1000000000;
+                previousLocalPos[AscendingColon] = Vector3.one * -1000000000;
             }
             if (MoveAscendingColonBack)
-                moveBtnsTempPos[AscendingColon] = AscendingColon.transform.localPosition;
+                previousLocalPos[AscendingColon] = AscendingColon.transform.localPosition;
         }
 
         //Cecum
@@ -449,27 +449,27 @@ public class BottomPanelAbdomen : MonoBehaviour
             // Cecum out. This is a separate object from SectionedCecum, and each has its own
             // button.
             Cecum.transform.position = Vector3.Lerp(Cecum.transform.position, CecumPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Cecum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Cecum))
+            if (Cecum.transform.localPosition == previousLocalPos.GetValueOrDefault(Cecum))
             {
                 MoveCecum = false;
                 Cecum.transform.position = CecumPos.transform.position;
-                moveBtnsTempPos[Cecum] = Vector3.one * -1000000000;
+                previousLocalPos[Cecum] = Vector3.one * -1000000000;
             }
             if (MoveCecum)
-                moveBtnsTempPos[Cecum] = Cecum.transform.localPosition;
+                previousLocalPos[Cecum] = Cecum.transform.localPosition;
         }
         if (MoveCecumBack)
         {
             // Cecum back to rest.
             Cecum.transform.position = Vector3.Lerp(Cecum.transform.position, CecumOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Cecum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Cecum))
+            if (Cecum.transform.localPosition == previousLocalPos.GetValueOrDefault(Cecum))
             {
                 MoveCecumBack = false;
                 Cecum.transform.position = CecumOrigPos.transform.position;
-                moveBtnsTempPos[Cecum] = Vector3.one * -1000000000;
+                previousLocalPos[Cecum] = Vector3.one * -1000000000;
             }
             if (MoveCecumBack)
-                moveBtnsTempPos[Cecum] = Cecum.transform.localPosition;
+                previousLocalPos[Cecum] = Cecum.transform.localPosition;
         }
 
         //SectionedCecum
@@ -477,27 +477,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Sectioned cecum out.
             SectionedCecum.transform.position = Vector3.Lerp(SectionedCecum.transform.position, SectionedCecumPos.transform.position, moveSpeed * Time.deltaTime);
-            if (SectionedCecum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SectionedCecum))
+            if (SectionedCecum.transform.localPosition == previousLocalPos.GetValueOrDefault(SectionedCecum))
             {
                 MoveSectionedCecum = false;
                 SectionedCecum.transform.position = SectionedCecumPos.transform.position;
-                moveBtnsTempPos[SectionedCecum] = Vector3.one * -1000000000;
+                previousLocalPos[SectionedCecum] = Vector3.one * -1000000000;
             }
             if (MoveSectionedCecum)
-                moveBtnsTempPos[SectionedCecum] = SectionedCecum.transform.localPosition;
+                previousLocalPos[SectionedCecum] = SectionedCecum.transform.localPosition;
         }
         if (MoveSectionedCecumBack)
         {
             // Sectioned cecum back to rest.
             SectionedCecum.transform.position = Vector3.Lerp(SectionedCecum.transform.position, SectionedCecumOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (SectionedCecum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SectionedCecum))
+            if (SectionedCecum.transform.localPosition == previousLocalPos.GetValueOrDefault(SectionedCecum))
             {
                 MoveSectionedCecumBack = false;
                 SectionedCecum.transform.position = SectionedCecumOrigPos.transform.position;
-                moveBtnsTempPos[SectionedCecum] = Vector3.one * -1000000000;
+                previousLocalPos[SectionedCecum] = Vector3.one * -1000000000;
             }
             if (MoveSectionedCecumBack)
-                moveBtnsTempPos[SectionedCecum] = SectionedCecum.transform.localPosition;
+                previousLocalPos[SectionedCecum] = SectionedCecum.transform.localPosition;
         }
 
         //Gall Bladder
@@ -505,27 +505,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Gall bladder out.
             GallBladder.transform.position = Vector3.Lerp(GallBladder.transform.position, GallBladderPos.transform.position, moveSpeed * Time.deltaTime);
-            if (GallBladder.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(GallBladder))
+            if (GallBladder.transform.localPosition == previousLocalPos.GetValueOrDefault(GallBladder))
             {
                 MoveGallBladder = false;
                 GallBladder.transform.position = GallBladderPos.transform.position;
-                moveBtnsTempPos[GallBladder] = Vector3.one * -1000000000;
+                previousLocalPos[GallBladder] = Vector3.one * -1000000000;
             }
             if (MoveGallBladder)
-                moveBtnsTempPos[GallBladder] = GallBladder.transform.localPosition;
+                previousLocalPos[GallBladder] = GallBladder.transform.localPosition;
         }
         if (MoveGallBladderBack)
         {
             // Gall bladder back to rest.
             GallBladder.transform.position = Vector3.Lerp(GallBladder.transform.position, GallBladderOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (GallBladder.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(GallBladder))
+            if (GallBladder.transform.localPosition == previousLocalPos.GetValueOrDefault(GallBladder))
             {
                 MoveGallBladderBack = false;
                 GallBladder.transform.position = GallBladderOrigPos.transform.position;
-                moveBtnsTempPos[GallBladder] = Vector3.one * -1000000000;
+                previousLocalPos[GallBladder] = Vector3.one * -1000000000;
             }
             if (MoveGallBladderBack)
-                moveBtnsTempPos[GallBladder] = GallBladder.transform.localPosition;
+                previousLocalPos[GallBladder] = GallBladder.transform.localPosition;
         }
 
         //Esophagus
@@ -533,27 +533,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Esophagus out.
             Esophagus.transform.position = Vector3.Lerp(Esophagus.transform.position, EsophagusPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Esophagus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Esophagus))
+            if (Esophagus.transform.localPosition == previousLocalPos.GetValueOrDefault(Esophagus))
             {
                 MoveEsophagus = false;
                 Esophagus.transform.position = EsophagusPos.transform.position;
-                moveBtnsTempPos[Esophagus] = Vector3.one * -1000000000;
+                previousLocalPos[Esophagus] = Vector3.one * -1000000000;
             }
             if (MoveEsophagus)
-                moveBtnsTempPos[Esophagus] = Esophagus.transform.localPosition;
+                previousLocalPos[Esophagus] = Esophagus.transform.localPosition;
         }
         if (MoveEsophagusBack)
         {
             // Esophagus back to rest.
             Esophagus.transform.position = Vector3.Lerp(Esophagus.transform.position, EsophagusOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Esophagus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Esophagus))
+            if (Esophagus.transform.localPosition == previousLocalPos.GetValueOrDefault(Esophagus))
             {
                 MoveEsophagusBack = false;
                 Esophagus.transform.position = EsophagusOrigPos.transform.position;
-                moveBtnsTempPos[Esophagus] = Vector3.one * -1000000000;
+                previousLocalPos[Esophagus] = Vector3.one * -1000000000;
             }
             if (MoveEsophagusBack)
-                moveBtnsTempPos[Esophagus] = Esophagus.transform.localPosition;
+                previousLocalPos[Esophagus] = Esophagus.transform.localPosition;
         }
 
         //Liver
@@ -561,27 +561,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Liver out.
             Liver.transform.position = Vector3.Lerp(Liver.transform.position, LiverPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Liver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Liver))
+            if (Liver.transform.localPosition == previousLocalPos.GetValueOrDefault(Liver))
             {
                 MoveLiver = false;
                 Liver.transform.position = LiverPos.transform.position;
-                moveBtnsTempPos[Liver] = Vector3.one * -1000000000;
+                previousLocalPos[Liver] = Vector3.one * -1000000000;
             }
             if (MoveLiver)
-                moveBtnsTempPos[Liver] = Liver.transform.localPosition;
+                previousLocalPos[Liver] = Liver.transform.localPosition;
         }
         if (MoveLiverBack)
         {
             // Liver back to rest.
             Liver.transform.position = Vector3.Lerp(Liver.transform.position, LiverOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Liver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Liver))
+            if (Liver.transform.localPosition == previousLocalPos.GetValueOrDefault(Liver))
             {
                 MoveLiverBack = false;
                 Liver.transform.position = LiverOrigPos.transform.position;
-                moveBtnsTempPos[Liver] = Vector3.one * -1000000000;
+                previousLocalPos[Liver] = Vector3.one * -1000000000;
             }
             if (MoveLiverBack)
-                moveBtnsTempPos[Liver] = Liver.transform.localPosition;
+                previousLocalPos[Liver] = Liver.transform.localPosition;
         }
 
         //Diaphragm Sect
@@ -590,27 +590,27 @@ public class BottomPanelAbdomen : MonoBehaviour
             // Diaphragm section out. Its flags are named MoveDia and MoveDiaBack, not after the
             // field.
             DiaphragmSect.transform.position = Vector3.Lerp(DiaphragmSect.transform.position, DiaphragmSectPos.transform.position, moveSpeed * Time.deltaTime);
-            if (DiaphragmSect.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(DiaphragmSect))
+            if (DiaphragmSect.transform.localPosition == previousLocalPos.GetValueOrDefault(DiaphragmSect))
             {
                 MoveDia = false;
                 DiaphragmSect.transform.position =DiaphragmSectPos.transform.position;
-                moveBtnsTempPos[DiaphragmSect] = Vector3.one * -1000000000;
+                previousLocalPos[DiaphragmSect] = Vector3.one * -1000000000;
             }
             if (MoveDia)
-                moveBtnsTempPos[DiaphragmSect] = DiaphragmSect.transform.localPosition;
+                previousLocalPos[DiaphragmSect] = DiaphragmSect.transform.localPosition;
         }
         if (MoveDiaBack)
         {
             // Diaphragm section back to rest.
             DiaphragmSect.transform.position = Vector3.Lerp(DiaphragmSect.transform.position, DiaphragmSectOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (DiaphragmSect.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(DiaphragmSect))
+            if (DiaphragmSect.transform.localPosition == previousLocalPos.GetValueOrDefault(DiaphragmSect))
             {
                 MoveDiaBack = false;
                 DiaphragmSect.transform.position = DiaphragmSectOrigPos.transform.position;
-                moveBtnsTempPos[DiaphragmSect] = Vector3.one * -1000000000;
+                previousLocalPos[DiaphragmSect] = Vector3.one * -1000000000;
             }
             if (MoveDiaBack)
-                moveBtnsTempPos[DiaphragmSect] = DiaphragmSect.transform.localPosition;
+                previousLocalPos[DiaphragmSect] = DiaphragmSect.transform.localPosition;
         }
 
         //Stomach
@@ -618,27 +618,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Stomach out.
             Stomach.transform.position = Vector3.Lerp(Stomach.transform.position, StomachPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Stomach.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Stomach))
+            if (Stomach.transform.localPosition == previousLocalPos.GetValueOrDefault(Stomach))
             {
                 MoveStomach = false;
                 Stomach.transform.position = StomachPos.transform.position;
-                moveBtnsTempPos[Stomach] = Vector3.one * -1000000000;
+                previousLocalPos[Stomach] = Vector3.one * -1000000000;
             }
             if (MoveStomach)
-                moveBtnsTempPos[Stomach] = Stomach.transform.localPosition;
+                previousLocalPos[Stomach] = Stomach.transform.localPosition;
         }
         if (MoveStomachBack)
         {
             // Stomach back to rest.
             Stomach.transform.position = Vector3.Lerp(Stomach.transform.position, StomachOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Stomach.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Stomach))
+            if (Stomach.transform.localPosition == previousLocalPos.GetValueOrDefault(Stomach))
             {
                 MoveStomachBack = false;
                 Stomach.transform.position = StomachOrigPos.transform.position;
-                moveBtnsTempPos[Stomach] = Vector3.one * -1000000000;
+                previousLocalPos[Stomach] = Vector3.one * -1000000000;
             }
             if (MoveStomachBack)
-                moveBtnsTempPos[Stomach] = Stomach.transform.localPosition;
+                previousLocalPos[Stomach] = Stomach.transform.localPosition;
         }
 
         //Small Intestine
@@ -646,27 +646,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Small intestine out.
             SmallIntestine.transform.position = Vector3.Lerp(SmallIntestine.transform.position, SmallIntestinePos.transform.position, moveSpeed * Time.deltaTime);
-            if (SmallIntestine.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SmallIntestine))
+            if (SmallIntestine.transform.localPosition == previousLocalPos.GetValueOrDefault(SmallIntestine))
             {
                 MoveSmallIntestine = false;
                 SmallIntestine.transform.position = SmallIntestinePos.transform.position;
-                moveBtnsTempPos[SmallIntestine] = Vector3.one * -1000000000;
+                previousLocalPos[SmallIntestine] = Vector3.one * -1000000000;
             }
             if (MoveSmallIntestine)
-                moveBtnsTempPos[SmallIntestine] = SmallIntestine.transform.localPosition;
+                previousLocalPos[SmallIntestine] = SmallIntestine.transform.localPosition;
         }
         if (MoveSmallIntestineBack)
         {
             // Small intestine back to rest.
             SmallIntestine.transform.position = Vector3.Lerp(SmallIntestine.transform.position, SmallIntestineOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (SmallIntestine.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SmallIntestine))
+            if (SmallIntestine.transform.localPosition == previousLocalPos.GetValueOrDefault(SmallIntestine))
             {
                 MoveSmallIntestineBack = false;
                 SmallIntestine.transform.position = SmallIntestineOrigPos.transform.position;
-                moveBtnsTempPos[SmallIntestine] = Vector3.one * -1000000000;
+                previousLocalPos[SmallIntestine] = Vector3.one * -1000000000;
             }
             if (MoveSmallIntestineBack)
-                moveBtnsTempPos[SmallIntestine] = SmallIntestine.transform.localPosition;
+                previousLocalPos[SmallIntestine] = SmallIntestine.transform.localPosition;
         }
 
         //Portal Vein
@@ -674,27 +674,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Portal vein out.
             PortalVein.transform.position = Vector3.Lerp(PortalVein.transform.position, PortalVeinPos.transform.position, moveSpeed * Time.deltaTime);
-            if (PortalVein.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(PortalVein))
+            if (PortalVein.transform.localPosition == previousLocalPos.GetValueOrDefault(PortalVein))
             {
                 MovePortalVein = false;
                 PortalVein.transform.position = PortalVeinPos.transform.position;
-                moveBtnsTempPos[PortalVein] = Vector3.one * -1000000000;
+                previousLocalPos[PortalVein] = Vector3.one * -1000000000;
             }
             if (MovePortalVein)
-                moveBtnsTempPos[PortalVein] = PortalVein.transform.localPosition;
+                previousLocalPos[PortalVein] = PortalVein.transform.localPosition;
         }
         if (MovePortalVeinBack)
         {
             // Portal vein back to rest.
             PortalVein.transform.position = Vector3.Lerp(PortalVein.transform.position, PortalVeinOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (PortalVein.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(PortalVein))
+            if (PortalVein.transform.localPosition == previousLocalPos.GetValueOrDefault(PortalVein))
             {
                 MovePortalVeinBack = false;
                 PortalVein.transform.position = PortalVeinOrigPos.transform.position;
-                moveBtnsTempPos[PortalVein] = Vector3.one * -1000000000;
+                previousLocalPos[PortalVein] = Vector3.one * -1000000000;
             }
             if (MovePortalVeinBack)
-                moveBtnsTempPos[PortalVein] = PortalVein.transform.localPosition;
+                previousLocalPos[PortalVein] = PortalVein.transform.localPosition;
         }
 
         //Celiac Artery
@@ -702,27 +702,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Celiac artery out.
             CeliacArtery.transform.position = Vector3.Lerp(CeliacArtery.transform.position, CeliacArteryPos.transform.position, moveSpeed * Time.deltaTime);
-            if (CeliacArtery.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(CeliacArtery))
+            if (CeliacArtery.transform.localPosition == previousLocalPos.GetValueOrDefault(CeliacArtery))
             {
                 MoveCeliacArtery = false;
                 CeliacArtery.transform.position = CeliacArteryPos.transform.position;
-                moveBtnsTempPos[CeliacArtery] = Vector3.one * -1000000000;
+                previousLocalPos[CeliacArtery] = Vector3.one * -1000000000;
             }
             if (MoveCeliacArtery)
-                moveBtnsTempPos[CeliacArtery] = CeliacArtery.transform.localPosition;
+                previousLocalPos[CeliacArtery] = CeliacArtery.transform.localPosition;
         }
         if (MoveCeliacArteryBack)
         {
             // Celiac artery back to rest.
             CeliacArtery.transform.position = Vector3.Lerp(CeliacArtery.transform.position, CeliacArteryOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (CeliacArtery.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(CeliacArtery))
+            if (CeliacArtery.transform.localPosition == previousLocalPos.GetValueOrDefault(CeliacArtery))
             {
                 MoveCeliacArteryBack = false;
                 CeliacArtery.transform.position = CeliacArteryOrigPos.transform.position;
-                moveBtnsTempPos[CeliacArtery] = Vector3.one * -1000000000;
+                previousLocalPos[CeliacArtery] = Vector3.one * -1000000000;
             }
             if (MoveCeliacArteryBack)
-                moveBtnsTempPos[CeliacArtery] = CeliacArtery.transform.localPosition;
+                previousLocalPos[CeliacArtery] = CeliacArtery.transform.localPosition;
         }
 
         //Pancreas
@@ -730,27 +730,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Pancreas out.
             Pancreas.transform.position = Vector3.Lerp(Pancreas.transform.position, PancreasPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Pancreas.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Pancreas))
+            if (Pancreas.transform.localPosition == previousLocalPos.GetValueOrDefault(Pancreas))
             {
                 MovePancreas = false;
                 Pancreas.transform.position = PancreasPos.transform.position;
-                moveBtnsTempPos[Pancreas] = Vector3.one * -1000000000;
+                previousLocalPos[Pancreas] = Vector3.one * -1000000000;
             }
             if (MovePancreas)
-                moveBtnsTempPos[Pancreas] = Pancreas.transform.localPosition;
+                previousLocalPos[Pancreas] = Pancreas.transform.localPosition;
         }
         if (MovePancreasBack)
         {
             // Pancreas back to rest.
             Pancreas.transform.position = Vector3.Lerp(Pancreas.transform.position, PancreasOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Pancreas.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Pancreas))
+            if (Pancreas.transform.localPosition == previousLocalPos.GetValueOrDefault(Pancreas))
             {
                 MovePancreasBack = false;
                 Pancreas.transform.position = PancreasOrigPos.transform.position;
-                moveBtnsTempPos[Pancreas] = Vector3.one * -1000000000;
+                previousLocalPos[Pancreas] = Vector3.one * -1000000000;
             }
             if (MovePancreasBack)
-                moveBtnsTempPos[Pancreas] = Pancreas.transform.localPosition;
+                previousLocalPos[Pancreas] = Pancreas.transform.localPosition;
         }
 
         //Descending Colon
@@ -758,27 +758,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Descending colon out. Its flags are named MoveDescColon and MoveDescColonBack.
             DescendingColon.transform.position = Vector3.Lerp(DescendingColon.transform.position, DescendingColonPos.transform.position, moveSpeed * Time.deltaTime);
-            if (DescendingColon.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(DescendingColon))
+            if (DescendingColon.transform.localPosition == previousLocalPos.GetValueOrDefault(DescendingColon))
             {
                 MoveDescColon = false;
                 DescendingColon.transform.position = DescendingColonPos.transform.position;
-                moveBtnsTempPos[DescendingColon] = Vector3.one * -1000000000;
+                previousLocalPos[DescendingColon] = Vector3.one * -1000000000;
             }
             if (MoveDescColon)
-                moveBtnsTempPos[DescendingColon] = DescendingColon.transform.localPosition;
+                previousLocalPos[DescendingColon] = DescendingColon.transform.localPosition;
         }
         if (MoveDescColonBack)
         {
             // Descending colon back to rest.
             DescendingColon.transform.position = Vector3.Lerp(DescendingColon.transform.position, DescendingColonOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (DescendingColon.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(DescendingColon))
+            if (DescendingColon.transform.localPosition == previousLocalPos.GetValueOrDefault(DescendingColon))
             {
                 MoveDescColonBack = false;
                 DescendingColon.transform.position = DescendingColonOrigPos.transform.position;
-                moveBtnsTempPos[DescendingColon] = Vector3.one * -1000000000;
+                previousLocalPos[DescendingColon] = Vector3.one * -1000000000;
             }
             if (MoveDescColonBack)
-                moveBtnsTempPos[DescendingColon] = DescendingColon.transform.localPosition;
+                previousLocalPos[DescendingColon] = DescendingColon.transform.localPosition;
         }
 
         //Bladder
@@ -786,27 +786,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Bladder out.
             Bladder.transform.position = Vector3.Lerp(Bladder.transform.position, BladderPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Bladder.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Bladder))
+            if (Bladder.transform.localPosition == previousLocalPos.GetValueOrDefault(Bladder))
             {
                 MoveBladder = false;
                 Bladder.transform.position = BladderPos.transform.position;
-                moveBtnsTempPos[Bladder] = Vector3.one * -1000000000;
+                previousLocalPos[Bladder] = Vector3.one * -1000000000;
             }
             if (MoveBladder)
-                moveBtnsTempPos[Bladder] = Bladder.transform.localPosition;
+                previousLocalPos[Bladder] = Bladder.transform.localPosition;
         }
         if (MoveBladderBack)
         {
             // Bladder back to rest.
             Bladder.transform.position = Vector3.Lerp(Bladder.transform.position, BladderOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Bladder.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Bladder))
+            if (Bladder.transform.localPosition == previousLocalPos.GetValueOrDefault(Bladder))
             {
                 MoveBladderBack = false;
                 Bladder.transform.position = BladderOrigPos.transform.position;
-                moveBtnsTempPos[Bladder] = Vector3.one * -1000000000;
+                previousLocalPos[Bladder] = Vector3.one * -1000000000;
             }
             if (MoveBladderBack)
-                moveBtnsTempPos[Bladder] = Bladder.transform.localPosition;
+                previousLocalPos[Bladder] = Bladder.transform.localPosition;
         }
 
         //ReproductiveSys
@@ -814,27 +814,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Reproductive system out. Its flags are named MoveRepro and MoveReproBack.
             ReproductiveSys.transform.position = Vector3.Lerp(ReproductiveSys.transform.position, ReproductiveSysPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ReproductiveSys.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ReproductiveSys))
+            if (ReproductiveSys.transform.localPosition == previousLocalPos.GetValueOrDefault(ReproductiveSys))
             {
                 MoveRepro = false;
                 ReproductiveSys.transform.position = ReproductiveSysPos.transform.position;
-                moveBtnsTempPos[ReproductiveSys] = Vector3.one * -1000000000;
+                previousLocalPos[ReproductiveSys] = Vector3.one * -1000000000;
             }
             if (MoveRepro)
-                moveBtnsTempPos[ReproductiveSys] = ReproductiveSys.transform.localPosition;
+                previousLocalPos[ReproductiveSys] = ReproductiveSys.transform.localPosition;
         }
         if (MoveReproBack)
         {
             // Reproductive system back to rest.
             ReproductiveSys.transform.position = Vector3.Lerp(ReproductiveSys.transform.position, ReproductiveSysOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ReproductiveSys.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ReproductiveSys))
+            if (ReproductiveSys.transform.localPosition == previousLocalPos.GetValueOrDefault(ReproductiveSys))
             {
                 MoveReproBack = false;
                 ReproductiveSys.transform.position = ReproductiveSysOrigPos.transform.position;
-                moveBtnsTempPos[ReproductiveSys] = Vector3.one * -1000000000;
+                previousLocalPos[ReproductiveSys] = Vector3.one * -1000000000;
             }
             if (MoveReproBack)
-                moveBtnsTempPos[ReproductiveSys] = ReproductiveSys.transform.localPosition;
+                previousLocalPos[ReproductiveSys] = ReproductiveSys.transform.localPosition;
         }
 
         //KidneyReg
@@ -842,27 +842,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Kidney out.
             Kidney.transform.position = Vector3.Lerp(Kidney.transform.position, KidneyPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Kidney.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Kidney))
+            if (Kidney.transform.localPosition == previousLocalPos.GetValueOrDefault(Kidney))
             {
                 MoveKidney = false;
                 Kidney.transform.position = KidneyPos.transform.position;
-                moveBtnsTempPos[Kidney] = Vector3.one * -1000000000;
+                previousLocalPos[Kidney] = Vector3.one * -1000000000;
             }
             if (MoveKidney)
-                moveBtnsTempPos[Kidney] = Kidney.transform.localPosition;
+                previousLocalPos[Kidney] = Kidney.transform.localPosition;
         }
         if (MoveKidneyBack)
         {
             // Kidney back to rest.
             Kidney.transform.position = Vector3.Lerp(Kidney.transform.position, KidneyOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Kidney.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Kidney))
+            if (Kidney.transform.localPosition == previousLocalPos.GetValueOrDefault(Kidney))
             {
                 MoveKidneyBack = false;
                 Kidney.transform.position = KidneyOrigPos.transform.position;
-                moveBtnsTempPos[Kidney] = Vector3.one * -1000000000;
+                previousLocalPos[Kidney] = Vector3.one * -1000000000;
             }
             if (MoveKidneyBack)
-                moveBtnsTempPos[Kidney] = Kidney.transform.localPosition;
+                previousLocalPos[Kidney] = Kidney.transform.localPosition;
         }
 
         //RectumReg
@@ -870,27 +870,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Rectum out.
             Rectum.transform.position = Vector3.Lerp(Rectum.transform.position, RectumPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Rectum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Rectum))
+            if (Rectum.transform.localPosition == previousLocalPos.GetValueOrDefault(Rectum))
             {
                 MoveRectum = false;
                 Rectum.transform.position = RectumPos.transform.position;
-                moveBtnsTempPos[Rectum] = Vector3.one * -1000000000;
+                previousLocalPos[Rectum] = Vector3.one * -1000000000;
             }
             if (MoveRectum)
-                moveBtnsTempPos[Rectum] = Rectum.transform.localPosition;
+                previousLocalPos[Rectum] = Rectum.transform.localPosition;
         }
         if (MoveRectumBack)
         {
             // Rectum back to rest.
             Rectum.transform.position = Vector3.Lerp(Rectum.transform.position, RectumOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Rectum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Rectum))
+            if (Rectum.transform.localPosition == previousLocalPos.GetValueOrDefault(Rectum))
             {
                 MoveRectumBack = false;
                 Rectum.transform.position = RectumOrigPos.transform.position;
-                moveBtnsTempPos[Rectum] = Vector3.one * -1000000000;
+                previousLocalPos[Rectum] = Vector3.one * -1000000000;
             }
             if (MoveRectumBack)
-                moveBtnsTempPos[Rectum] = Rectum.transform.localPosition;
+                previousLocalPos[Rectum] = Rectum.transform.localPosition;
         }
 
         //Lung
@@ -898,27 +898,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Lung out.
             Lung.transform.position = Vector3.Lerp(Lung.transform.position, LungPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Lung.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Lung))
+            if (Lung.transform.localPosition == previousLocalPos.GetValueOrDefault(Lung))
             {
                 MoveLung = false;
                 Lung.transform.position = LungPos.transform.position;
-                moveBtnsTempPos[Lung] = Vector3.one * -1000000000;
+                previousLocalPos[Lung] = Vector3.one * -1000000000;
             }
             if (MoveLung)
-                moveBtnsTempPos[Lung] = Lung.transform.localPosition;
+                previousLocalPos[Lung] = Lung.transform.localPosition;
         }
         if (MoveLungBack)
         {
             // Lung back to rest.
             Lung.transform.position = Vector3.Lerp(Lung.transform.position, LungOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Lung.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Lung))
+            if (Lung.transform.localPosition == previousLocalPos.GetValueOrDefault(Lung))
             {
                 MoveLungBack = false;
                 Lung.transform.position = LungOrigPos.transform.position;
-                moveBtnsTempPos[Lung] = Vector3.one * -1000000000;
+                previousLocalPos[Lung] = Vector3.one * -1000000000;
             }
             if (MoveLungBack)
-                moveBtnsTempPos[Lung] = Lung.transform.localPosition;
+                previousLocalPos[Lung] = Lung.transform.localPosition;
         }
 
         //Circulatory
@@ -926,27 +926,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Circulatory system out.
             Circulatory.transform.position = Vector3.Lerp(Circulatory.transform.position, CirculatoryPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Circulatory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Circulatory))
+            if (Circulatory.transform.localPosition == previousLocalPos.GetValueOrDefault(Circulatory))
             {
                 MoveCirculatory = false;
                 Circulatory.transform.position = CirculatoryPos.transform.position;
-                moveBtnsTempPos[Circulatory] = Vector3.one * -1000000000;
+                previousLocalPos[Circulatory] = Vector3.one * -1000000000;
             }
             if (MoveCirculatory)
-                moveBtnsTempPos[Circulatory] = Circulatory.transform.localPosition;
+                previousLocalPos[Circulatory] = Circulatory.transform.localPosition;
         }
         if (MoveCirculatoryBack)
         {
             // Circulatory system back to rest.
             Circulatory.transform.position = Vector3.Lerp(Circulatory.transform.position, CirculatoryOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Circulatory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Circulatory))
+            if (Circulatory.transform.localPosition == previousLocalPos.GetValueOrDefault(Circulatory))
             {
                 MoveCirculatoryBack = false;
                 Circulatory.transform.position = CirculatoryOrigPos.transform.position;
-                moveBtnsTempPos[Circulatory] = Vector3.one * -1000000000;
+                previousLocalPos[Circulatory] = Vector3.one * -1000000000;
             }
             if (MoveCirculatoryBack)
-                moveBtnsTempPos[Circulatory] = Circulatory.transform.localPosition;
+                previousLocalPos[Circulatory] = Circulatory.transform.localPosition;
         }
 
         //Abdominal Cavity
@@ -955,27 +955,27 @@ public class BottomPanelAbdomen : MonoBehaviour
             // This is the first of the three cavity pieces. All three are started together, and
             // each stops on its own stored position.
             Abdominal.transform.position = Vector3.Lerp(Abdominal.transform.position, AbdominalPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Abdominal.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Abdominal))
+            if (Abdominal.transform.localPosition == previousLocalPos.GetValueOrDefault(Abdominal))
             {
                 MoveAbdominal = false;
                 Abdominal.transform.position = AbdominalPos.transform.position;
-                moveBtnsTempPos[Abdominal] = Vector3.one * -1000000000;
+                previousLocalPos[Abdominal] = Vector3.one * -1000000000;
             }
             if (MoveAbdominal)
-                moveBtnsTempPos[Abdominal] = Abdominal.transform.localPosition;
+                previousLocalPos[Abdominal] = Abdominal.transform.localPosition;
         }
         if (MoveAbdominalBack)
         {
             // First cavity piece back to rest.
             Abdominal.transform.position = Vector3.Lerp(Abdominal.transform.position, AbdominalOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Abdominal.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Abdominal))
+            if (Abdominal.transform.localPosition == previousLocalPos.GetValueOrDefault(Abdominal))
             {
                 MoveAbdominalBack = false;
                 Abdominal.transform.position = AbdominalOrigPos.transform.position;
-                moveBtnsTempPos[Abdominal] = Vector3.one * -1000000000;
+                previousLocalPos[Abdominal] = Vector3.one * -1000000000;
             }
             if (MoveAbdominalBack)
-                moveBtnsTempPos[Abdominal] = Abdominal.transform.localPosition;
+                previousLocalPos[Abdominal] = Abdominal.transform.localPosition;
         }
 
         //Skeleton
@@ -983,27 +983,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Skeleton out.
             Skeleton.transform.position = Vector3.Lerp(Skeleton.transform.position, SkeletonPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Skeleton.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Skeleton))
+            if (Skeleton.transform.localPosition == previousLocalPos.GetValueOrDefault(Skeleton))
             {
                 MoveSkeleton = false;
                 Skeleton.transform.position = SkeletonPos.transform.position;
-                moveBtnsTempPos[Skeleton] = Vector3.one * -1000000000;
+                previousLocalPos[Skeleton] = Vector3.one * -1000000000;
             }
             if (MoveSkeleton)
-                moveBtnsTempPos[Skeleton] = Skeleton.transform.localPosition;
+                previousLocalPos[Skeleton] = Skeleton.transform.localPosition;
         }
         if (MoveSkeletonBack)
         {
             // Skeleton back to rest.
             Skeleton.transform.position = Vector3.Lerp(Skeleton.transform.position, SkeletonOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Skeleton.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Skeleton))
+            if (Skeleton.transform.localPosition == previousLocalPos.GetValueOrDefault(Skeleton))
             {
                 MoveSkeletonBack = false;
                 Skeleton.transform.position = SkeletonOrigPos.transform.position;
-                moveBtnsTempPos[Skeleton] = Vector3.one * -1000000000;
+                previousLocalPos[Skeleton] = Vector3.one * -1000000000;
             }
             if (MoveSkeletonBack)
-                moveBtnsTempPos[Skeleton] = Skeleton.transform.localPosition;
+                previousLocalPos[Skeleton] = Skeleton.transform.localPosition;
         }
 
         //Abdominal Cavity (1)
@@ -1012,27 +1012,27 @@ public class BottomPanelAbdomen : MonoBehaviour
             // Second cavity piece out. It is driven by the same toggles as the first and third
             // pieces.
             Abdominal_1.transform.position = Vector3.Lerp(Abdominal_1.transform.position, AbdominalPos_1.transform.position, moveSpeed * Time.deltaTime);
-            if (Abdominal_1.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Abdominal_1))
+            if (Abdominal_1.transform.localPosition == previousLocalPos.GetValueOrDefault(Abdominal_1))
             {
                 MoveAbdominal_1 = false;
                 Abdominal_1.transform.position = AbdominalPos_1.transform.position;
-                moveBtnsTempPos[Abdominal_1] = Vector3.one * -1000000000;
+                previousLocalPos[Abdominal_1] = Vector3.one * -1000000000;
             }
             if (MoveAbdominal_1)
-                moveBtnsTempPos[Abdominal_1] = Abdominal_1.transform.localPosition;
+                previousLocalPos[Abdominal_1] = Abdominal_1.transform.localPosition;
         }
         if (MoveAbdominalBack_1)
         {
             // Second cavity piece back to rest.
             Abdominal_1.transform.position = Vector3.Lerp(Abdominal_1.transform.position, AbdominalOrigPos_1.transform.position, moveSpeed * Time.deltaTime);
-            if (Abdominal_1.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Abdominal_1))
+            if (Abdominal_1.transform.localPosition == previousLocalPos.GetValueOrDefault(Abdominal_1))
             {
                 MoveAbdominalBack_1 = false;
                 Abdominal_1.transform.position = AbdominalOrigPos_1.transform.position;
-                moveBtnsTempPos[Abdominal_1] = Vector3.one * -1000000000;
+                previousLocalPos[Abdominal_1] = Vector3.one * -1000000000;
             }
             if (MoveAbdominalBack_1)
-                moveBtnsTempPos[Abdominal_1] = Abdominal_1.transform.localPosition;
+                previousLocalPos[Abdominal_1] = Abdominal_1.transform.localPosition;
         }
 
         //Abdominal Cavity (2)
@@ -1040,27 +1040,27 @@ public class BottomPanelAbdomen : MonoBehaviour
         {
             // Third cavity piece out.
             Abdominal_2.transform.position = Vector3.Lerp(Abdominal_2.transform.position, AbdominalPos_2.transform.position, moveSpeed * Time.deltaTime);
-            if (Abdominal_2.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Abdominal_2))
+            if (Abdominal_2.transform.localPosition == previousLocalPos.GetValueOrDefault(Abdominal_2))
             {
                 MoveAbdominal_2 = false;
                 Abdominal_2.transform.position = AbdominalPos_2.transform.position;
-                moveBtnsTempPos[Abdominal_2] = Vector3.one * -1000000000;
+                previousLocalPos[Abdominal_2] = Vector3.one * -1000000000;
             }
             if (MoveAbdominal_2)
-                moveBtnsTempPos[Abdominal_2] = Abdominal_2.transform.localPosition;
+                previousLocalPos[Abdominal_2] = Abdominal_2.transform.localPosition;
         }
         if (MoveAbdominalBack_2)
         {
             // Third cavity piece back to rest.
             Abdominal_2.transform.position = Vector3.Lerp(Abdominal_2.transform.position, AbdominalOrigPos_2.transform.position, moveSpeed * Time.deltaTime);
-            if (Abdominal_2.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Abdominal_2))
+            if (Abdominal_2.transform.localPosition == previousLocalPos.GetValueOrDefault(Abdominal_2))
             {
                 MoveAbdominalBack_2 = false;
                 Abdominal_2.transform.position = AbdominalOrigPos_2.transform.position;
-                moveBtnsTempPos[Abdominal_2] = Vector3.one * -1000000000;
+                previousLocalPos[Abdominal_2] = Vector3.one * -1000000000;
             }
             if (MoveAbdominalBack_2)
-                moveBtnsTempPos[Abdominal_2] = Abdominal_2.transform.localPosition;
+                previousLocalPos[Abdominal_2] = Abdominal_2.transform.localPosition;
         }
     }
 

@@ -30,7 +30,7 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
     /// The local position each model had on the previous frame, one slot per model, so models that
     /// move in the same frames don't overwrite each other's value.
     /// </summary>
-    Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
+    Dictionary<GameObject, Vector3> previousLocalPos = new Dictionary<GameObject, Vector3>();
     /// <summary>
     /// Fraction-per-second factor for Lerp. Example: 5 at 60 fps gives t ≈ 0.083, so about 8% of
     /// the remaining distance is covered per frame. Lerp clamps t to 1, so a value of 60 or more at
@@ -80,7 +80,7 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
             // ends when localPosition comes out identical to the model's previous frame value, i.e.
             // the step has become too small to change the floats. The target itself is then
             // assigned.
-            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
+            if (Superficial.transform.localPosition == previousLocalPos.GetValueOrDefault(Superficial))
             {
                 MoveSuper = false;
                 // Snaps onto the exact anchor position, removing the small leftover gap that Lerp
@@ -88,13 +88,13 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
                 Superficial.transform.position = SuperPos.transform.position;
                 // Resets the model's stored position to a value no model should ever have, so its
                 // next move cannot match a stale position on its first frame and stop at once.
-                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
+                previousLocalPos[Superficial] = Vector3.one * -1000000000;
             }
             if (MoveSuper == true)
             {
                 // Runs after the stop test, so the next frame compares against this frame's position.
                 // Skipped once the flag has cleared, which keeps the reset value in place.
-                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
+                previousLocalPos[Superficial] = Superficial.transform.localPosition;
             }
         }
 
@@ -105,30 +105,30 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
             Debug.Log("MOVE SUPER BACK");
             // Same easing as the forward move, but toward the resting anchor.
             Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
+            if (Superficial.transform.localPosition == previousLocalPos.GetValueOrDefault(Superficial))
             {
                 MoveSuperBack = false;
                 Superficial.transform.position = SuperOrigPos.transform.position;
-                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
+                previousLocalPos[Superficial] = Vector3.one * -1000000000;
             }
             if (MoveSuperBack == true)
             {
-                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
+                previousLocalPos[Superficial] = Superficial.transform.localPosition;
             }
         }
         // Rib
         if (MoveRib)
         {
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCagePos.transform.position, moveSpeed * Time.deltaTime);
-            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
+            if (RibCage.transform.localPosition == previousLocalPos.GetValueOrDefault(RibCage))
             {
                 MoveRib = false;
                 RibCage.transform.position = RibCagePos.transform.position;
-                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000;
+                previousLocalPos[RibCage] = Vector3.one * -1000000000;
             }
             if (MoveRib == true)
             {
-                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
+                previousLocalPos[RibCage] = RibCage.transform.localPosition;
             }
         }
 
@@ -136,15 +136,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         if (MoveRibBack)
         {
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCageOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
+            if (RibCage.transform.localPosition == previousLocalPos.GetValueOrDefault(RibCage))
             {
                 MoveRibBack = false;
                 RibCage.transform.position = RibCageOrigPos.transform.position;
-                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000;
+                previousLocalPos[RibCage] = Vector3.one * -1000000000;
             }
             if (MoveRibBack == true)
             {
-                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
+                previousLocalPos[RibCage] = RibCage.transform.localPosition;
             }
         }
         // Respiratory
@@ -152,15 +152,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
+            if (Respiratory.transform.localPosition == previousLocalPos.GetValueOrDefault(Respiratory))
             {
                 MoveResp = false;
                 Respiratory.transform.position = RespPos.transform.position;
-                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000;
+                previousLocalPos[Respiratory] = Vector3.one * -1000000000;
             }
             if (MoveResp == true)
             {
-                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
+                previousLocalPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
 
@@ -168,15 +168,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
+            if (Respiratory.transform.localPosition == previousLocalPos.GetValueOrDefault(Respiratory))
             {
                 MoveRespBack = false;
                 Respiratory.transform.position = RespOrigPos.transform.position;
-                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000;
+                previousLocalPos[Respiratory] = Vector3.one * -1000000000;
             }
             if (MoveRespBack == true)
             {
-                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
+                previousLocalPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
         // Digestive
@@ -184,15 +184,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestivePos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
+            if (Digestive.transform.localPosition == previousLocalPos.GetValueOrDefault(Digestive))
             {
                 MoveDigest = false;
                 Digestive.transform.position = DigestivePos.transform.position;
-                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000;
+                previousLocalPos[Digestive] = Vector3.one * -1000000000;
             }
             if (MoveDigest == true)
             {
-                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
+                previousLocalPos[Digestive] = Digestive.transform.localPosition;
             }
         }
 
@@ -201,15 +201,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestiveOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
+            if (Digestive.transform.localPosition == previousLocalPos.GetValueOrDefault(Digestive))
             {
                 MoveDigestBack = false;
                 Digestive.transform.position = DigestiveOrigPos.transform.position;
-                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000;
+                previousLocalPos[Digestive] = Vector3.one * -1000000000;
             }
             if (MoveDigestBack == true)
             {
-                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
+                previousLocalPos[Digestive] = Digestive.transform.localPosition;
             }
         }
         // FemaleUro
@@ -217,15 +217,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             FemaleUrogenital.transform.position = Vector3.Lerp(FemaleUrogenital.transform.position, FemaleUroPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (FemaleUrogenital.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(FemaleUrogenital))
+            if (FemaleUrogenital.transform.localPosition == previousLocalPos.GetValueOrDefault(FemaleUrogenital))
             {
                 MoveFemaleUro = false;
                 FemaleUrogenital.transform.position = FemaleUroPos.transform.position;
-                moveBtnsTempPos[FemaleUrogenital] = Vector3.one * -1000000000;
+                previousLocalPos[FemaleUrogenital] = Vector3.one * -1000000000;
             }
             if (MoveFemaleUro == true)
             {
-                moveBtnsTempPos[FemaleUrogenital] = FemaleUrogenital.transform.localPosition;
+                previousLocalPos[FemaleUrogenital] = FemaleUrogenital.transform.localPosition;
             }
         }
         
@@ -233,15 +233,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             FemaleUrogenital.transform.position = Vector3.Lerp(FemaleUrogenital.transform.position, FemaleUroOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (FemaleUrogenital.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(FemaleUrogenital))
+            if (FemaleUrogenital.transform.localPosition == previousLocalPos.GetValueOrDefault(FemaleUrogenital))
             {
                 MovefemaleUroBack = false;
                 FemaleUrogenital.transform.position = FemaleUroOrigPos.transform.position;
-                moveBtnsTempPos[FemaleUrogenital] = Vector3.one * -1000000000;
+                previousLocalPos[FemaleUrogenital] = Vector3.one * -1000000000;
             }
             if (MovefemaleUroBack == true)
             {
-                moveBtnsTempPos[FemaleUrogenital] = FemaleUrogenital.transform.localPosition;
+                previousLocalPos[FemaleUrogenital] = FemaleUrogenital.transform.localPosition;
             }
         }
         // BodyCavity
@@ -249,15 +249,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {   
             Bodycavities.transform.position = Vector3.Lerp(Bodycavities.transform.position, BodyCavPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Bodycavities.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Bodycavities))
+            if (Bodycavities.transform.localPosition == previousLocalPos.GetValueOrDefault(Bodycavities))
             {
                 MoveBodyCav = false;
                 Bodycavities.transform.position = BodyCavPos.transform.position;
-                moveBtnsTempPos[Bodycavities] = Vector3.one * -1000000000;
+                previousLocalPos[Bodycavities] = Vector3.one * -1000000000;
             }
             if (MoveBodyCav == true)
             {
-                moveBtnsTempPos[Bodycavities] = Bodycavities.transform.localPosition;
+                previousLocalPos[Bodycavities] = Bodycavities.transform.localPosition;
             }
         }
 
@@ -266,15 +266,15 @@ public class BottomPanelFullbodyToggleMovement : MonoBehaviour
         {
             Bodycavities.transform.position = Vector3.Lerp(Bodycavities.transform.position, BodyCavOrigPos.transform.position, moveSpeed * Time.deltaTime);
             
-            if (Bodycavities.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Bodycavities))
+            if (Bodycavities.transform.localPosition == previousLocalPos.GetValueOrDefault(Bodycavities))
             {
                 MoveBodyCavBack = false;
                 Bodycavities.transform.position = BodyCavOrigPos.transform.position;
-                moveBtnsTempPos[Bodycavities] = Vector3.one * -1000000000;
+                previousLocalPos[Bodycavities] = Vector3.one * -1000000000;
             }
             if (MoveBodyCavBack == true)
             {
-                moveBtnsTempPos[Bodycavities] = Bodycavities.transform.localPosition;
+                previousLocalPos[Bodycavities] = Bodycavities.transform.localPosition;
             }
         }
     }

@@ -17,7 +17,7 @@ public class BottomPanelHead : MonoBehaviour
     /// The local position each structure had on the previous frame, one value per structure. A
     /// move ends when the position is unchanged between two frames.
     /// </summary>
-    Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
+    Dictionary<GameObject, Vector3> previousLocalPos = new Dictionary<GameObject, Vector3>();
     /// <summary>
     /// Fraction factor for Lerp. With moveSpeed 5 at 50 fps, t = 5 * 0.02 = 0.1, so each frame
     /// covers 10% of the remaining gap. A gap of 1 becomes 0.9 after one frame and about 0.59 after
@@ -79,19 +79,19 @@ public class BottomPanelHead : MonoBehaviour
            Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperPos.transform.position, moveSpeed * Time.deltaTime);
             // Arrival test: the position stopped changing since the last frame, because the step
             // has become smaller than float precision.
-            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial)) {
+            if (Superficial.transform.localPosition == previousLocalPos.GetValueOrDefault(Superficial)) {
                 MoveSuper = false;
                 // Snap to the exact marker, because the interpolation itself never lands on it.
                 Superficial.transform.position = SuperPos.transform.position;
                 // Set the structure's value far from any scene coordinate, so its next move's first
                 // frame cannot match it and end at once.
-                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
+                previousLocalPos[Superficial] = Vector3.one * -1000000000;
             }
 			// Record the position only while still moving. If this ran after a stop, it would
 			// overwrite the value just set above.
 			if (MoveSuper)
 			{
-				moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
+				previousLocalPos[Superficial] = Superficial.transform.localPosition;
 			}
         }
         // Mirror of the forward move, aimed at the original marker. If both flags were set, both
@@ -100,15 +100,15 @@ public class BottomPanelHead : MonoBehaviour
         if (MoveSuperBack)
         {
 			Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
+            if (Superficial.transform.localPosition == previousLocalPos.GetValueOrDefault(Superficial))
             {
 				MoveSuperBack = false;
 				Superficial.transform.position = SuperOrigPos.transform.position;
-				moveBtnsTempPos[Superficial] = Vector3.one * -1000000000;
+				previousLocalPos[Superficial] = Vector3.one * -1000000000;
             }
 			if (MoveSuperBack)
 			{
-				moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
+				previousLocalPos[Superficial] = Superficial.transform.localPosition;
 			}
         }
 
@@ -116,29 +116,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveLacrimalGlands)
 		{
 			LacrimalGlands.transform.position = Vector3.Lerp(LacrimalGlands.transform.position, LacrimalGlandsPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalGlands.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalGlands))
+            if (LacrimalGlands.transform.localPosition == previousLocalPos.GetValueOrDefault(LacrimalGlands))
             {
 				MoveLacrimalGlands = false;
 				LacrimalGlands.transform.position = LacrimalGlandsPos.transform.position;
-				moveBtnsTempPos[LacrimalGlands] = Vector3.one * -1000000000;
+				previousLocalPos[LacrimalGlands] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalGlands)
 			{
-				moveBtnsTempPos[LacrimalGlands] = LacrimalGlands.transform.localPosition;
+				previousLocalPos[LacrimalGlands] = LacrimalGlands.transform.localPosition;
 			}
 		}
 		if (MoveLacrimalGlandsBack)
 		{
 			LacrimalGlands.transform.position = Vector3.Lerp(LacrimalGlands.transform.position, LacrimalGlandsOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalGlands.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalGlands))
+            if (LacrimalGlands.transform.localPosition == previousLocalPos.GetValueOrDefault(LacrimalGlands))
             {
 				MoveLacrimalGlandsBack = false;
 				LacrimalGlands.transform.position = LacrimalGlandsOrigPos.transform.position;
-				moveBtnsTempPos[LacrimalGlands] = Vector3.one * -1000000000;
+				previousLocalPos[LacrimalGlands] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalGlandsBack)
 			{
-				moveBtnsTempPos[LacrimalGlands] = LacrimalGlands.transform.localPosition;
+				previousLocalPos[LacrimalGlands] = LacrimalGlands.transform.localPosition;
 			}
 		}
 
@@ -146,29 +146,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveLacrimalDuct)
 		{
 			LacrimalDuct.transform.position = Vector3.Lerp(LacrimalDuct.transform.position, LacrimalDuctPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalDuct.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalDuct))
+            if (LacrimalDuct.transform.localPosition == previousLocalPos.GetValueOrDefault(LacrimalDuct))
             {
 				MoveLacrimalDuct = false;
 				LacrimalDuct.transform.position = LacrimalDuctPos.transform.position;
-				moveBtnsTempPos[LacrimalDuct] = Vector3.one * -1000000000;
+				previousLocalPos[LacrimalDuct] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalDuct)
 			{
-				moveBtnsTempPos[LacrimalDuct] = LacrimalDuct.transform.localPosition;
+				previousLocalPos[LacrimalDuct] = LacrimalDuct.transform.localPosition;
 			}
 		}
 		if (MoveLacrimalDuctBack)
 		{
 			LacrimalDuct.transform.position = Vector3.Lerp(LacrimalDuct.transform.position, LacrimalDuctOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (LacrimalDuct.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(LacrimalDuct))
+            if (LacrimalDuct.transform.localPosition == previousLocalPos.GetValueOrDefault(LacrimalDuct))
             {
 				MoveLacrimalDuctBack = false;
 				LacrimalDuct.transform.position = LacrimalDuctOrigPos.transform.position;
-				moveBtnsTempPos[LacrimalDuct] = Vector3.one * -1000000000;
+				previousLocalPos[LacrimalDuct] = Vector3.one * -1000000000;
             }
 			if (MoveLacrimalDuctBack)
 			{
-				moveBtnsTempPos[LacrimalDuct] = LacrimalDuct.transform.localPosition;
+				previousLocalPos[LacrimalDuct] = LacrimalDuct.transform.localPosition;
 			}
 		}
 
@@ -176,29 +176,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveEyelid)
 		{
 			thirdEyelid.transform.position = Vector3.Lerp(thirdEyelid.transform.position, thirdEyelidPos.transform.position, moveSpeed * Time.deltaTime);
-            if (thirdEyelid.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(thirdEyelid))
+            if (thirdEyelid.transform.localPosition == previousLocalPos.GetValueOrDefault(thirdEyelid))
             {
 				MoveEyelid = false;
 				thirdEyelid.transform.position = thirdEyelidPos.transform.position;
-				moveBtnsTempPos[thirdEyelid] = Vector3.one * -1000000000;
+				previousLocalPos[thirdEyelid] = Vector3.one * -1000000000;
             }
 			if (MoveEyelid)
 			{
-				moveBtnsTempPos[thirdEyelid] = thirdEyelid.transform.localPosition;
+				previousLocalPos[thirdEyelid] = thirdEyelid.transform.localPosition;
 			}
 		}
 		if (MoveEyelidBack)
 		{
 			thirdEyelid.transform.position = Vector3.Lerp(thirdEyelid.transform.position, thirdEyelidOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (thirdEyelid.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(thirdEyelid))
+            if (thirdEyelid.transform.localPosition == previousLocalPos.GetValueOrDefault(thirdEyelid))
             {
 				MoveEyelidBack = false;
 				thirdEyelid.transform.position = thirdEyelidOrigPos.transform.position;
-				moveBtnsTempPos[thirdEyelid] = Vector3.one * -1000000000;
+				previousLocalPos[thirdEyelid] = Vector3.one * -1000000000;
             }
 			if (MoveEyelidBack)
 			{
-				moveBtnsTempPos[thirdEyelid] = thirdEyelid.transform.localPosition;
+				previousLocalPos[thirdEyelid] = thirdEyelid.transform.localPosition;
 			}
 		}
 
@@ -206,29 +206,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveGlobe)
 		{
 			Globe.transform.position = Vector3.Lerp(Globe.transform.position, GlobePos.transform.position, moveSpeed * Time.deltaTime);
-            if (Globe.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Globe))
+            if (Globe.transform.localPosition == previousLocalPos.GetValueOrDefault(Globe))
             {
 				MoveGlobe = false;
 				Globe.transform.position = GlobePos.transform.position;
-				moveBtnsTempPos[Globe] = Vector3.one * -1000000000;
+				previousLocalPos[Globe] = Vector3.one * -1000000000;
             }
 			if (MoveGlobe)
 			{
-				moveBtnsTempPos[Globe] = Globe.transform.localPosition;
+				previousLocalPos[Globe] = Globe.transform.localPosition;
 			}
 		}
 		if (MoveGlobeBack)
 		{
 			Globe.transform.position = Vector3.Lerp(Globe.transform.position, GlobeOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Globe.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Globe))
+            if (Globe.transform.localPosition == previousLocalPos.GetValueOrDefault(Globe))
             {
 				MoveGlobeBack = false;
 				Globe.transform.position = GlobeOrigPos.transform.position;
-				moveBtnsTempPos[Globe] = Vector3.one * -1000000000;
+				previousLocalPos[Globe] = Vector3.one * -1000000000;
             }
 			if (MoveGlobeBack)
 			{
-				moveBtnsTempPos[Globe] = Globe.transform.localPosition;
+				previousLocalPos[Globe] = Globe.transform.localPosition;
 			}
 		}
 
@@ -236,29 +236,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveExtraMusc)
 		{
 			ExtraMuscles.transform.position = Vector3.Lerp(ExtraMuscles.transform.position, ExtraMusclesPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ExtraMuscles.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ExtraMuscles))
+            if (ExtraMuscles.transform.localPosition == previousLocalPos.GetValueOrDefault(ExtraMuscles))
             {
 				MoveExtraMusc = false;
 				ExtraMuscles.transform.position = ExtraMusclesPos.transform.position;
-				moveBtnsTempPos[ExtraMuscles] = Vector3.one * -1000000000;
+				previousLocalPos[ExtraMuscles] = Vector3.one * -1000000000;
             }
 			if (MoveExtraMusc)
 			{
-				moveBtnsTempPos[ExtraMuscles] = ExtraMuscles.transform.localPosition;
+				previousLocalPos[ExtraMuscles] = ExtraMuscles.transform.localPosition;
 			}
 		}
 		if (MoveExtraMuscBack)
 		{
 			ExtraMuscles.transform.position = Vector3.Lerp(ExtraMuscles.transform.position, ExtraMusclesOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ExtraMuscles.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ExtraMuscles))
+            if (ExtraMuscles.transform.localPosition == previousLocalPos.GetValueOrDefault(ExtraMuscles))
             {
 				MoveExtraMuscBack = false;
 				ExtraMuscles.transform.position = ExtraMusclesOrigPos.transform.position;
-				moveBtnsTempPos[ExtraMuscles] = Vector3.one * -1000000000;
+				previousLocalPos[ExtraMuscles] = Vector3.one * -1000000000;
             }
 			if (MoveExtraMuscBack)
 			{
-				moveBtnsTempPos[ExtraMuscles] = ExtraMuscles.transform.localPosition;
+				previousLocalPos[ExtraMuscles] = ExtraMuscles.transform.localPosition;
 			}
 		}
 
@@ -266,15 +266,15 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveOribitalBlood)
 		{
 			OrbitalBloodVess.transform.position = Vector3.Lerp(OrbitalBloodVess.transform.position, OrbitalBloodVessPos.transform.position, moveSpeed * Time.deltaTime);
-            if (OrbitalBloodVess.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(OrbitalBloodVess))
+            if (OrbitalBloodVess.transform.localPosition == previousLocalPos.GetValueOrDefault(OrbitalBloodVess))
             {
 				MoveOribitalBlood = false;
 				OrbitalBloodVess.transform.position = OrbitalBloodVessPos.transform.position;
-				moveBtnsTempPos[OrbitalBloodVess] = Vector3.one * -1000000000;
+				previousLocalPos[OrbitalBloodVess] = Vector3.one * -1000000000;
             }
 			if (MoveOribitalBlood)
 			{
-				moveBtnsTempPos[OrbitalBloodVess] = OrbitalBloodVess.transform.localPosition;
+				previousLocalPos[OrbitalBloodVess] = OrbitalBloodVess.transform.localPosition;
 			}
 		}
 		if (MoveOribitalBloodBack)
@@ -282,15 +282,15 @@ public class BottomPanelHead : MonoBehaviour
 			// Logs each frame while the vessels return.
 			print("MOVE IT BACK!!!!!!");
 			OrbitalBloodVess.transform.position = Vector3.Lerp(OrbitalBloodVess.transform.position, OrbitalBloodVessOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (OrbitalBloodVess.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(OrbitalBloodVess))
+            if (OrbitalBloodVess.transform.localPosition == previousLocalPos.GetValueOrDefault(OrbitalBloodVess))
             {
 				MoveOribitalBloodBack = false;
 				OrbitalBloodVess.transform.position = OrbitalBloodVessOrigPos.transform.position;
-				moveBtnsTempPos[OrbitalBloodVess] = Vector3.one * -1000000000;
+				previousLocalPos[OrbitalBloodVess] = Vector3.one * -1000000000;
             }
 			if (MoveOribitalBloodBack)
 			{
-				moveBtnsTempPos[OrbitalBloodVess] = OrbitalBloodVess.transform.localPosition;
+				previousLocalPos[OrbitalBloodVess] = OrbitalBloodVess.transform.localPosition;
 			}
 		}
 
@@ -298,29 +298,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveZygoBone)
 		{
 			ZygomaticBone.transform.position = Vector3.Lerp(ZygomaticBone.transform.position, ZygomaticBonePos.transform.position, moveSpeed * Time.deltaTime);
-            if (ZygomaticBone.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ZygomaticBone))
+            if (ZygomaticBone.transform.localPosition == previousLocalPos.GetValueOrDefault(ZygomaticBone))
             {
 				MoveZygoBone = false;
 				ZygomaticBone.transform.position = ZygomaticBonePos.transform.position;
-				moveBtnsTempPos[ZygomaticBone] = Vector3.one * -1000000000;
+				previousLocalPos[ZygomaticBone] = Vector3.one * -1000000000;
             }
 			if (MoveZygoBone)
 			{
-				moveBtnsTempPos[ZygomaticBone] = ZygomaticBone.transform.localPosition;
+				previousLocalPos[ZygomaticBone] = ZygomaticBone.transform.localPosition;
 			}
 		}
 		if (MoveZygoBoneBack)
 		{
 			ZygomaticBone.transform.position = Vector3.Lerp(ZygomaticBone.transform.position, ZygomaticBoneOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (ZygomaticBone.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ZygomaticBone))
+            if (ZygomaticBone.transform.localPosition == previousLocalPos.GetValueOrDefault(ZygomaticBone))
             {
 				MoveZygoBoneBack = false;
 				ZygomaticBone.transform.position = ZygomaticBoneOrigPos.transform.position;
-				moveBtnsTempPos[ZygomaticBone] = Vector3.one * -1000000000;
+				previousLocalPos[ZygomaticBone] = Vector3.one * -1000000000;
             }
 			if (MoveZygoBoneBack)
 			{
-				moveBtnsTempPos[ZygomaticBone] = ZygomaticBone.transform.localPosition;
+				previousLocalPos[ZygomaticBone] = ZygomaticBone.transform.localPosition;
 			}
 		}
 
@@ -328,29 +328,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveTeeth)
 		{
 			Teeth.transform.position = Vector3.Lerp(Teeth.transform.position, TeethPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Teeth.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Teeth))
+            if (Teeth.transform.localPosition == previousLocalPos.GetValueOrDefault(Teeth))
             {
 				MoveTeeth = false;
 				Teeth.transform.position = TeethPos.transform.position;
-				moveBtnsTempPos[Teeth] = Vector3.one * -1000000000;
+				previousLocalPos[Teeth] = Vector3.one * -1000000000;
             }
 			if (MoveTeeth)
 			{
-				moveBtnsTempPos[Teeth] = Teeth.transform.localPosition;
+				previousLocalPos[Teeth] = Teeth.transform.localPosition;
 			}
 		}
 		if (MoveTeethBack)
 		{
 			Teeth.transform.position = Vector3.Lerp(Teeth.transform.position, TeethOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Teeth.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Teeth))
+            if (Teeth.transform.localPosition == previousLocalPos.GetValueOrDefault(Teeth))
             {
 				MoveTeethBack = false;
 				Teeth.transform.position = TeethOrigPos.transform.position;
-				moveBtnsTempPos[Teeth] = Vector3.one * -1000000000;
+				previousLocalPos[Teeth] = Vector3.one * -1000000000;
             }
 			if (MoveTeethBack)
 			{
-				moveBtnsTempPos[Teeth] = Teeth.transform.localPosition;
+				previousLocalPos[Teeth] = Teeth.transform.localPosition;
 			}
 		}
 
@@ -358,29 +358,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveMandible)
 		{
 			Mandible.transform.position = Vector3.Lerp(Mandible.transform.position, MandiblePos.transform.position, moveSpeed * Time.deltaTime);
-			if (Mandible.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mandible))
+			if (Mandible.transform.localPosition == previousLocalPos.GetValueOrDefault(Mandible))
 			{
 				MoveMandible = false;
 				Mandible.transform.position = MandiblePos.transform.position;
-				moveBtnsTempPos[Mandible] = Vector3.one * -1000000000;
+				previousLocalPos[Mandible] = Vector3.one * -1000000000;
             }
 			if (MoveMandible)
 			{
-				moveBtnsTempPos[Mandible] = Mandible.transform.localPosition;
+				previousLocalPos[Mandible] = Mandible.transform.localPosition;
 			}
 		}
 		if (MoveMandibleBack)
 		{
 			Mandible.transform.position = Vector3.Lerp(Mandible.transform.position, MandibleOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Mandible.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mandible))
+            if (Mandible.transform.localPosition == previousLocalPos.GetValueOrDefault(Mandible))
             {
 				MoveMandibleBack = false;
 				Mandible.transform.position = MandibleOrigPos.transform.position;
-				moveBtnsTempPos[Mandible] = Vector3.one * -1000000000;
+				previousLocalPos[Mandible] = Vector3.one * -1000000000;
             }
 			if (MoveMandibleBack)
 			{
-				moveBtnsTempPos[Mandible] = Mandible.transform.localPosition;
+				previousLocalPos[Mandible] = Mandible.transform.localPosition;
 			}
 		}
 
@@ -388,29 +388,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveMaxilla)
 		{
 			Maxilla.transform.position = Vector3.Lerp(Maxilla.transform.position, MaxillaPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Maxilla.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Maxilla))
+            if (Maxilla.transform.localPosition == previousLocalPos.GetValueOrDefault(Maxilla))
             {
 				MoveMaxilla = false;
 				Maxilla.transform.position = MaxillaPos.transform.position;
-				moveBtnsTempPos[Maxilla] = Vector3.one * -1000000000;
+				previousLocalPos[Maxilla] = Vector3.one * -1000000000;
             }
 			if (MoveMaxilla)
 			{
-				moveBtnsTempPos[Maxilla] = Maxilla.transform.localPosition;
+				previousLocalPos[Maxilla] = Maxilla.transform.localPosition;
 			}
 		}
 		if (MoveMaxillaBack)
 		{
 			Maxilla.transform.position = Vector3.Lerp(Maxilla.transform.position, MaxillaOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Maxilla.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Maxilla))
+            if (Maxilla.transform.localPosition == previousLocalPos.GetValueOrDefault(Maxilla))
             {
 				MoveMaxillaBack = false;
 				Maxilla.transform.position = MaxillaOrigPos.transform.position;
-				moveBtnsTempPos[Maxilla] = Vector3.one * -1000000000;
+				previousLocalPos[Maxilla] = Vector3.one * -1000000000;
             }
 			if (MoveMaxillaBack)
 			{
-				moveBtnsTempPos[Maxilla] = Maxilla.transform.localPosition;
+				previousLocalPos[Maxilla] = Maxilla.transform.localPosition;
 			}
 		}
 
@@ -418,29 +418,29 @@ public class BottomPanelHead : MonoBehaviour
 		if (MoveHardarian)
 		{
 			Hardararian.transform.position = Vector3.Lerp(Hardararian.transform.position, HardararianPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Hardararian.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Hardararian))
+            if (Hardararian.transform.localPosition == previousLocalPos.GetValueOrDefault(Hardararian))
             {
 				MoveHardarian = false;
 				Hardararian.transform.position = HardararianPos.transform.position;
-				moveBtnsTempPos[Hardararian] = Vector3.one * -1000000000;
+				previousLocalPos[Hardararian] = Vector3.one * -1000000000;
             }
 			if (MoveHardarian)
 			{
-				moveBtnsTempPos[Hardararian] = Hardararian.transform.localPosition;
+				previousLocalPos[Hardararian] = Hardararian.transform.localPosition;
 			}
 		}
 		if (MoveHardarianBack)
 		{
 			Hardararian.transform.position = Vector3.Lerp(Hardararian.transform.position, HardararianOrigPos.transform.position, moveSpeed * Time.deltaTime);
-            if (Hardararian.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Hardararian))
+            if (Hardararian.transform.localPosition == previousLocalPos.GetValueOrDefault(Hardararian))
             {
 				MoveHardarianBack = false;
 				Hardararian.transform.position = HardararianOrigPos.transform.position;
-				moveBtnsTempPos[Hardararian] = Vector3.one * -1000000000;
+				previousLocalPos[Hardararian] = Vector3.one * -1000000000;
             }
 			if (MoveHardarianBack)
 			{
-				moveBtnsTempPos[Hardararian] = Hardararian.transform.localPosition;
+				previousLocalPos[Hardararian] = Hardararian.transform.localPosition;
 			}
 		}
     }

@@ -112,7 +112,7 @@ public class BottomPanelThorax : MonoBehaviour
     /// Holds the local position each layer had on the previous frame, so Update can tell when the
     /// Lerp has stopped making progress. Each layer has its own value.
     /// </summary>
-    private Dictionary<GameObject, Vector3> moveBtnsTempPos = new Dictionary<GameObject, Vector3>();
+    private Dictionary<GameObject, Vector3> previousLocalPos = new Dictionary<GameObject, Vector3>();
 
     /// <summary>
     /// Multiplied by Time.deltaTime to give the Lerp fraction covered per frame. For example,
@@ -223,7 +223,7 @@ public class BottomPanelThorax : MonoBehaviour
 
             // An exact float comparison is used on purpose. It matches once the step size falls
             // below float precision and the position stops changing.
-            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
+            if (Superficial.transform.localPosition == previousLocalPos.GetValueOrDefault(Superficial))
             {
                 MoveSuper = false;
                 // Snaps the layer to the exact marker, because the Lerp alone never quite lands on
@@ -231,7 +231,7 @@ public class BottomPanelThorax : MonoBehaviour
                 Superficial.transform.position = SuperPos.transform.position;
                 // This large negative sentinel keeps the next movement from matching on its first
                 // frame. A real local position is not expected to equal it.
-                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000f;
+                previousLocalPos[Superficial] = Vector3.one * -1000000000f;
             }
 
             // The flag is checked again because the block above may have just cleared it. The
@@ -239,7 +239,7 @@ public class BottomPanelThorax : MonoBehaviour
             // sentinel survives.
             if (MoveSuper)
             {
-                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
+                previousLocalPos[Superficial] = Superficial.transform.localPosition;
             }
         }
 
@@ -250,16 +250,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Superficial.transform.position = Vector3.Lerp(Superficial.transform.position, SuperOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Superficial.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Superficial))
+            if (Superficial.transform.localPosition == previousLocalPos.GetValueOrDefault(Superficial))
             {
                 MoveSuperBack = false;
                 Superficial.transform.position = SuperOrigPos.transform.position;
-                moveBtnsTempPos[Superficial] = Vector3.one * -1000000000f;
+                previousLocalPos[Superficial] = Vector3.one * -1000000000f;
             }
 
             if (MoveSuperBack)
             {
-                moveBtnsTempPos[Superficial] = Superficial.transform.localPosition;
+                previousLocalPos[Superficial] = Superficial.transform.localPosition;
             }
         }
 
@@ -272,16 +272,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCagePos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
+            if (RibCage.transform.localPosition == previousLocalPos.GetValueOrDefault(RibCage))
             {
                 MoveRib = false;
                 RibCage.transform.position = RibCagePos.transform.position;
-                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000f;
+                previousLocalPos[RibCage] = Vector3.one * -1000000000f;
             }
 
             if (MoveRib)
             {
-                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
+                previousLocalPos[RibCage] = RibCage.transform.localPosition;
             }
         }
 
@@ -290,16 +290,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             RibCage.transform.position = Vector3.Lerp(RibCage.transform.position, RibCageOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (RibCage.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(RibCage))
+            if (RibCage.transform.localPosition == previousLocalPos.GetValueOrDefault(RibCage))
             {
                 MoveRibBack = false;
                 RibCage.transform.position = RibCageOrigPos.transform.position;
-                moveBtnsTempPos[RibCage] = Vector3.one * -1000000000f;
+                previousLocalPos[RibCage] = Vector3.one * -1000000000f;
             }
 
             if (MoveRibBack)
             {
-                moveBtnsTempPos[RibCage] = RibCage.transform.localPosition;
+                previousLocalPos[RibCage] = RibCage.transform.localPosition;
             }
         }
 
@@ -310,16 +310,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
+            if (Respiratory.transform.localPosition == previousLocalPos.GetValueOrDefault(Respiratory))
             {
                 MoveResp = false;
                 Respiratory.transform.position = RespPos.transform.position;
-                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000f;
+                previousLocalPos[Respiratory] = Vector3.one * -1000000000f;
             }
 
             if (MoveResp)
             {
-                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
+                previousLocalPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
 
@@ -328,16 +328,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Respiratory.transform.position = Vector3.Lerp(Respiratory.transform.position, RespOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Respiratory.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Respiratory))
+            if (Respiratory.transform.localPosition == previousLocalPos.GetValueOrDefault(Respiratory))
             {
                 MoveRespBack = false;
                 Respiratory.transform.position = RespOrigPos.transform.position;
-                moveBtnsTempPos[Respiratory] = Vector3.one * -1000000000f;
+                previousLocalPos[Respiratory] = Vector3.one * -1000000000f;
             }
 
             if (MoveRespBack)
             {
-                moveBtnsTempPos[Respiratory] = Respiratory.transform.localPosition;
+                previousLocalPos[Respiratory] = Respiratory.transform.localPosition;
             }
         }
 
@@ -347,16 +347,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestivePos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
+            if (Digestive.transform.localPosition == previousLocalPos.GetValueOrDefault(Digestive))
             {
                 MoveDigest = false;
                 Digestive.transform.position = DigestivePos.transform.position;
-                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000f;
+                previousLocalPos[Digestive] = Vector3.one * -1000000000f;
             }
 
             if (MoveDigest)
             {
-                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
+                previousLocalPos[Digestive] = Digestive.transform.localPosition;
             }
         }
 
@@ -365,16 +365,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Digestive.transform.position = Vector3.Lerp(Digestive.transform.position, DigestiveOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Digestive.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Digestive))
+            if (Digestive.transform.localPosition == previousLocalPos.GetValueOrDefault(Digestive))
             {
                 MoveDigestBack = false;
                 Digestive.transform.position = DigestiveOrigPos.transform.position;
-                moveBtnsTempPos[Digestive] = Vector3.one * -1000000000f;
+                previousLocalPos[Digestive] = Vector3.one * -1000000000f;
             }
 
             if (MoveDigestBack)
             {
-                moveBtnsTempPos[Digestive] = Digestive.transform.localPosition;
+                previousLocalPos[Digestive] = Digestive.transform.localPosition;
             }
         }
 
@@ -385,16 +385,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             BodyCavity.transform.position = Vector3.Lerp(BodyCavity.transform.position, BodyCavPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (BodyCavity.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(BodyCavity))
+            if (BodyCavity.transform.localPosition == previousLocalPos.GetValueOrDefault(BodyCavity))
             {
                 MoveBodyCav = false;
                 BodyCavity.transform.position = BodyCavPos.transform.position;
-                moveBtnsTempPos[BodyCavity] = Vector3.one * -1000000000f;
+                previousLocalPos[BodyCavity] = Vector3.one * -1000000000f;
             }
 
             if (MoveBodyCav)
             {
-                moveBtnsTempPos[BodyCavity] = BodyCavity.transform.localPosition;
+                previousLocalPos[BodyCavity] = BodyCavity.transform.localPosition;
             }
         }
 
@@ -403,16 +403,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             BodyCavity.transform.position = Vector3.Lerp(BodyCavity.transform.position, BodyCavOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (BodyCavity.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(BodyCavity))
+            if (BodyCavity.transform.localPosition == previousLocalPos.GetValueOrDefault(BodyCavity))
             {
                 MoveBodyCavBack = false;
                 BodyCavity.transform.position = BodyCavOrigPos.transform.position;
-                moveBtnsTempPos[BodyCavity] = Vector3.one * -1000000000f;
+                previousLocalPos[BodyCavity] = Vector3.one * -1000000000f;
             }
 
             if (MoveBodyCavBack)
             {
-                moveBtnsTempPos[BodyCavity] = BodyCavity.transform.localPosition;
+                previousLocalPos[BodyCavity] = BodyCavity.transform.localPosition;
             }
         }
 
@@ -422,16 +422,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Thymus.transform.position = Vector3.Lerp(Thymus.transform.position, ThymusPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Thymus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Thymus))
+            if (Thymus.transform.localPosition == previousLocalPos.GetValueOrDefault(Thymus))
             {
                 MoveThymus = false;
                 Thymus.transform.position = ThymusPos.transform.position;
-                moveBtnsTempPos[Thymus] = Vector3.one * -1000000000f;
+                previousLocalPos[Thymus] = Vector3.one * -1000000000f;
             }
 
             if (MoveThymus)
             {
-                moveBtnsTempPos[Thymus] = Thymus.transform.localPosition;
+                previousLocalPos[Thymus] = Thymus.transform.localPosition;
             }
         }
 
@@ -440,16 +440,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Thymus.transform.position = Vector3.Lerp(Thymus.transform.position, ThymusOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Thymus.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Thymus))
+            if (Thymus.transform.localPosition == previousLocalPos.GetValueOrDefault(Thymus))
             {
                 MoveThymusBack = false;
                 Thymus.transform.position = ThymusOrigPos.transform.position;
-                moveBtnsTempPos[Thymus] = Vector3.one * -1000000000f;
+                previousLocalPos[Thymus] = Vector3.one * -1000000000f;
             }
 
             if (MoveThymusBack)
             {
-                moveBtnsTempPos[Thymus] = Thymus.transform.localPosition;
+                previousLocalPos[Thymus] = Thymus.transform.localPosition;
             }
         }
 
@@ -458,16 +458,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Phrenic.transform.position = Vector3.Lerp(Phrenic.transform.position, PhrenicPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Phrenic.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Phrenic))
+            if (Phrenic.transform.localPosition == previousLocalPos.GetValueOrDefault(Phrenic))
             {
                 MovePhrenic = false;
                 Phrenic.transform.position = PhrenicPos.transform.position;
-                moveBtnsTempPos[Phrenic] = Vector3.one * -1000000000f;
+                previousLocalPos[Phrenic] = Vector3.one * -1000000000f;
             }
 
             if (MovePhrenic)
             {
-                moveBtnsTempPos[Phrenic] = Phrenic.transform.localPosition;
+                previousLocalPos[Phrenic] = Phrenic.transform.localPosition;
             }
         }
 
@@ -476,16 +476,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Phrenic.transform.position = Vector3.Lerp(Phrenic.transform.position, PhrenicOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Phrenic.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Phrenic))
+            if (Phrenic.transform.localPosition == previousLocalPos.GetValueOrDefault(Phrenic))
             {
                 MovePhrenicBack = false;
                 Phrenic.transform.position = PhrenicOrigPos.transform.position;
-                moveBtnsTempPos[Phrenic] = Vector3.one * -1000000000f;
+                previousLocalPos[Phrenic] = Vector3.one * -1000000000f;
             }
 
             if (MovePhrenicBack)
             {
-                moveBtnsTempPos[Phrenic] = Phrenic.transform.localPosition;
+                previousLocalPos[Phrenic] = Phrenic.transform.localPosition;
             }
         }
 
@@ -494,16 +494,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartLungs.transform.position = Vector3.Lerp(HeartLungs.transform.position, HeartLungsPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartLungs))
+            if (HeartLungs.transform.localPosition == previousLocalPos.GetValueOrDefault(HeartLungs))
             {
                 MoveHeartLungs = false;
                 HeartLungs.transform.position = HeartLungsPos.transform.position;
-                moveBtnsTempPos[HeartLungs] = Vector3.one * -1000000000f;
+                previousLocalPos[HeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartLungs)
             {
-                moveBtnsTempPos[HeartLungs] = HeartLungs.transform.localPosition;
+                previousLocalPos[HeartLungs] = HeartLungs.transform.localPosition;
             }
         }
 
@@ -512,16 +512,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartLungs.transform.position = Vector3.Lerp(HeartLungs.transform.position, HeartLungsOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartLungs))
+            if (HeartLungs.transform.localPosition == previousLocalPos.GetValueOrDefault(HeartLungs))
             {
                 MoveHeartLungsBack = false;
                 HeartLungs.transform.position = HeartLungsOrigPos.transform.position;
-                moveBtnsTempPos[HeartLungs] = Vector3.one * -1000000000f;
+                previousLocalPos[HeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartLungsBack)
             {
-                moveBtnsTempPos[HeartLungs] = HeartLungs.transform.localPosition;
+                previousLocalPos[HeartLungs] = HeartLungs.transform.localPosition;
             }
         }
 
@@ -531,16 +531,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecHeartLungs.transform.position = Vector3.Lerp(SecHeartLungs.transform.position, SecHeartLungsPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecHeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecHeartLungs))
+            if (SecHeartLungs.transform.localPosition == previousLocalPos.GetValueOrDefault(SecHeartLungs))
             {
                 MoveSecHeartLungs = false;
                 SecHeartLungs.transform.position = SecHeartLungsPos.transform.position;
-                moveBtnsTempPos[SecHeartLungs] = Vector3.one * -1000000000f;
+                previousLocalPos[SecHeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecHeartLungs)
             {
-                moveBtnsTempPos[SecHeartLungs] = SecHeartLungs.transform.localPosition;
+                previousLocalPos[SecHeartLungs] = SecHeartLungs.transform.localPosition;
             }
         }
 
@@ -549,16 +549,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecHeartLungs.transform.position = Vector3.Lerp(SecHeartLungs.transform.position, SecHeartLungsOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecHeartLungs.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecHeartLungs))
+            if (SecHeartLungs.transform.localPosition == previousLocalPos.GetValueOrDefault(SecHeartLungs))
             {
                 MoveSecHeartLungsBack = false;
                 SecHeartLungs.transform.position = SecHeartLungsOrigPos.transform.position;
-                moveBtnsTempPos[SecHeartLungs] = Vector3.one * -1000000000f;
+                previousLocalPos[SecHeartLungs] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecHeartLungsBack)
             {
-                moveBtnsTempPos[SecHeartLungs] = SecHeartLungs.transform.localPosition;
+                previousLocalPos[SecHeartLungs] = SecHeartLungs.transform.localPosition;
             }
         }
 
@@ -568,16 +568,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Mediastinum.transform.position = Vector3.Lerp(Mediastinum.transform.position, MediastinumPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Mediastinum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mediastinum))
+            if (Mediastinum.transform.localPosition == previousLocalPos.GetValueOrDefault(Mediastinum))
             {
                 MoveMedi = false;
                 Mediastinum.transform.position = MediastinumPos.transform.position;
-                moveBtnsTempPos[Mediastinum] = Vector3.one * -1000000000f;
+                previousLocalPos[Mediastinum] = Vector3.one * -1000000000f;
             }
 
             if (MoveMedi)
             {
-                moveBtnsTempPos[Mediastinum] = Mediastinum.transform.localPosition;
+                previousLocalPos[Mediastinum] = Mediastinum.transform.localPosition;
             }
         }
 
@@ -586,16 +586,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Mediastinum.transform.position = Vector3.Lerp(Mediastinum.transform.position, MediastinumOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Mediastinum.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Mediastinum))
+            if (Mediastinum.transform.localPosition == previousLocalPos.GetValueOrDefault(Mediastinum))
             {
                 MoveMediBack = false;
                 Mediastinum.transform.position = MediastinumOrigPos.transform.position;
-                moveBtnsTempPos[Mediastinum] = Vector3.one * -1000000000f;
+                previousLocalPos[Mediastinum] = Vector3.one * -1000000000f;
             }
 
             if (MoveMediBack)
             {
-                moveBtnsTempPos[Mediastinum] = Mediastinum.transform.localPosition;
+                previousLocalPos[Mediastinum] = Mediastinum.transform.localPosition;
             }
         }
 
@@ -605,16 +605,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartVessels.transform.position = Vector3.Lerp(HeartVessels.transform.position, HeartVesPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartVessels.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartVessels))
+            if (HeartVessels.transform.localPosition == previousLocalPos.GetValueOrDefault(HeartVessels))
             {
                 MoveHeartVes = false;
                 HeartVessels.transform.position = HeartVesPos.transform.position;
-                moveBtnsTempPos[HeartVessels] = Vector3.one * -1000000000f;
+                previousLocalPos[HeartVessels] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartVes)
             {
-                moveBtnsTempPos[HeartVessels] = HeartVessels.transform.localPosition;
+                previousLocalPos[HeartVessels] = HeartVessels.transform.localPosition;
             }
         }
 
@@ -623,16 +623,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             HeartVessels.transform.position = Vector3.Lerp(HeartVessels.transform.position, HeartVesOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (HeartVessels.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(HeartVessels))
+            if (HeartVessels.transform.localPosition == previousLocalPos.GetValueOrDefault(HeartVessels))
             {
                 MoveHeartVesBack = false;
                 HeartVessels.transform.position = HeartVesOrigPos.transform.position;
-                moveBtnsTempPos[HeartVessels] = Vector3.one * -1000000000f;
+                previousLocalPos[HeartVessels] = Vector3.one * -1000000000f;
             }
 
             if (MoveHeartVesBack)
             {
-                moveBtnsTempPos[HeartVessels] = HeartVessels.transform.localPosition;
+                previousLocalPos[HeartVessels] = HeartVessels.transform.localPosition;
             }
         }
 
@@ -641,16 +641,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Nerves.transform.position = Vector3.Lerp(Nerves.transform.position, NervesPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Nerves.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Nerves))
+            if (Nerves.transform.localPosition == previousLocalPos.GetValueOrDefault(Nerves))
             {
                 MoveNerves = false;
                 Nerves.transform.position = NervesPos.transform.position;
-                moveBtnsTempPos[Nerves] = Vector3.one * -1000000000f;
+                previousLocalPos[Nerves] = Vector3.one * -1000000000f;
             }
 
             if (MoveNerves)
             {
-                moveBtnsTempPos[Nerves] = Nerves.transform.localPosition;
+                previousLocalPos[Nerves] = Nerves.transform.localPosition;
             }
         }
 
@@ -659,16 +659,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Nerves.transform.position = Vector3.Lerp(Nerves.transform.position, NervesOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Nerves.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Nerves))
+            if (Nerves.transform.localPosition == previousLocalPos.GetValueOrDefault(Nerves))
             {
                 MoveNervesBack = false;
                 Nerves.transform.position = NervesOrigPos.transform.position;
-                moveBtnsTempPos[Nerves] = Vector3.one * -1000000000f;
+                previousLocalPos[Nerves] = Vector3.one * -1000000000f;
             }
 
             if (MoveNervesBack)
             {
-                moveBtnsTempPos[Nerves] = Nerves.transform.localPosition;
+                previousLocalPos[Nerves] = Nerves.transform.localPosition;
             }
         }
 
@@ -677,16 +677,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             ArteryVein.transform.position = Vector3.Lerp(ArteryVein.transform.position, ArtVeinPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (ArteryVein.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ArteryVein))
+            if (ArteryVein.transform.localPosition == previousLocalPos.GetValueOrDefault(ArteryVein))
             {
                 MoveArtVein = false;
                 ArteryVein.transform.position = ArtVeinPos.transform.position;
-                moveBtnsTempPos[ArteryVein] = Vector3.one * -1000000000f;
+                previousLocalPos[ArteryVein] = Vector3.one * -1000000000f;
             }
 
             if (MoveArtVein)
             {
-                moveBtnsTempPos[ArteryVein] = ArteryVein.transform.localPosition;
+                previousLocalPos[ArteryVein] = ArteryVein.transform.localPosition;
             }
         }
 
@@ -695,16 +695,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             ArteryVein.transform.position = Vector3.Lerp(ArteryVein.transform.position, ArtVeinOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (ArteryVein.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(ArteryVein))
+            if (ArteryVein.transform.localPosition == previousLocalPos.GetValueOrDefault(ArteryVein))
             {
                 MoveArtVeinBack = false;
                 ArteryVein.transform.position = ArtVeinOrigPos.transform.position;
-                moveBtnsTempPos[ArteryVein] = Vector3.one * -1000000000f;
+                previousLocalPos[ArteryVein] = Vector3.one * -1000000000f;
             }
 
             if (MoveArtVeinBack)
             {
-                moveBtnsTempPos[ArteryVein] = ArteryVein.transform.localPosition;
+                previousLocalPos[ArteryVein] = ArteryVein.transform.localPosition;
             }
         }
 
@@ -714,16 +714,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecLiver.transform.position = Vector3.Lerp(SecLiver.transform.position, SecLiverPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecLiver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecLiver))
+            if (SecLiver.transform.localPosition == previousLocalPos.GetValueOrDefault(SecLiver))
             {
                 MoveSecLiv = false;
                 SecLiver.transform.position = SecLiverPos.transform.position;
-                moveBtnsTempPos[SecLiver] = Vector3.one * -1000000000f;
+                previousLocalPos[SecLiver] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecLiv)
             {
-                moveBtnsTempPos[SecLiver] = SecLiver.transform.localPosition;
+                previousLocalPos[SecLiver] = SecLiver.transform.localPosition;
             }
         }
 
@@ -732,16 +732,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             SecLiver.transform.position = Vector3.Lerp(SecLiver.transform.position, SecLiverOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (SecLiver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(SecLiver))
+            if (SecLiver.transform.localPosition == previousLocalPos.GetValueOrDefault(SecLiver))
             {
                 MoveSecLivBack = false;
                 SecLiver.transform.position = SecLiverOrigPos.transform.position;
-                moveBtnsTempPos[SecLiver] = Vector3.one * -1000000000f;
+                previousLocalPos[SecLiver] = Vector3.one * -1000000000f;
             }
 
             if (MoveSecLivBack)
             {
-                moveBtnsTempPos[SecLiver] = SecLiver.transform.localPosition;
+                previousLocalPos[SecLiver] = SecLiver.transform.localPosition;
             }
         }
 
@@ -753,16 +753,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Liver.transform.position = Vector3.Lerp(Liver.transform.position, LiverPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Liver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Liver))
+            if (Liver.transform.localPosition == previousLocalPos.GetValueOrDefault(Liver))
             {
                 MoveLiver = false;
                 Liver.transform.position = LiverPos.transform.position;
-                moveBtnsTempPos[Liver] = Vector3.one * -1000000000f;
+                previousLocalPos[Liver] = Vector3.one * -1000000000f;
             }
 
             if (MoveLiver)
             {
-                moveBtnsTempPos[Liver] = Liver.transform.localPosition;
+                previousLocalPos[Liver] = Liver.transform.localPosition;
             }
         }
 
@@ -771,16 +771,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Liver.transform.position = Vector3.Lerp(Liver.transform.position, LiverOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Liver.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Liver))
+            if (Liver.transform.localPosition == previousLocalPos.GetValueOrDefault(Liver))
             {
                 MoveLiverBack = false;
                 Liver.transform.position = LiverOrigPos.transform.position;
-                moveBtnsTempPos[Liver] = Vector3.one * -1000000000f;
+                previousLocalPos[Liver] = Vector3.one * -1000000000f;
             }
 
             if (MoveLiverBack)
             {
-                moveBtnsTempPos[Liver] = Liver.transform.localPosition;
+                previousLocalPos[Liver] = Liver.transform.localPosition;
             }
         }
 
@@ -791,16 +791,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Diaphragm.transform.position = Vector3.Lerp(Diaphragm.transform.position, DiaphragmPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Diaphragm.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Diaphragm))
+            if (Diaphragm.transform.localPosition == previousLocalPos.GetValueOrDefault(Diaphragm))
             {
                 MoveDia = false;
                 Diaphragm.transform.position = DiaphragmPos.transform.position;
-                moveBtnsTempPos[Diaphragm] = Vector3.one * -1000000000f;
+                previousLocalPos[Diaphragm] = Vector3.one * -1000000000f;
             }
 
             if (MoveDia)
             {
-                moveBtnsTempPos[Diaphragm] = Diaphragm.transform.localPosition;
+                previousLocalPos[Diaphragm] = Diaphragm.transform.localPosition;
             }
         }
 
@@ -809,16 +809,16 @@ public class BottomPanelThorax : MonoBehaviour
 
             Diaphragm.transform.position = Vector3.Lerp(Diaphragm.transform.position, DiaphragmOrigPos.transform.position, moveSpeed * Time.deltaTime);
 
-            if (Diaphragm.transform.localPosition == moveBtnsTempPos.GetValueOrDefault(Diaphragm))
+            if (Diaphragm.transform.localPosition == previousLocalPos.GetValueOrDefault(Diaphragm))
             {
                 MoveDiaBack = false;
                 Diaphragm.transform.position = DiaphragmOrigPos.transform.position;
-                moveBtnsTempPos[Diaphragm] = Vector3.one * -1000000000f;
+                previousLocalPos[Diaphragm] = Vector3.one * -1000000000f;
             }
 
             if (MoveDiaBack)
             {
-                moveBtnsTempPos[Diaphragm] = Diaphragm.transform.localPosition;
+                previousLocalPos[Diaphragm] = Diaphragm.transform.localPosition;
             }
         }
     }
