@@ -80,8 +80,8 @@ public class ButtonLogic : MonoBehaviour
 
     private float moveLayersTempPos;
 
-    Color colorA;
-    Color colorB;
+    Color unpressedColor;
+    Color pressedColor;
     public ScreenCapture screenCapture;
     public Region regionLogic;
     public HomeScreen home;
@@ -141,8 +141,8 @@ public class ButtonLogic : MonoBehaviour
 
         bottomPanel.transform.position = bottomPnlOrigPos.transform.position;
 
-        colorA = new Color();
-        colorB = new Color();
+        unpressedColor = new Color();
+        pressedColor = new Color();
 
         isMoreDigestActive = false;
 
@@ -424,8 +424,8 @@ public class ButtonLogic : MonoBehaviour
                     moveButtons = true;
                 }
                 //sets colors and order on the buttons in scene
-                ColorUtility.TryParseHtmlString("#A793B2", out colorA);
-                ColorUtility.TryParseHtmlString("#423C55", out colorB);
+                ColorUtility.TryParseHtmlString("#A793B2", out unpressedColor);
+                ColorUtility.TryParseHtmlString("#423C55", out pressedColor);
                 // Highlights this button, and deselects Region_Button if it was selected,
                 // redrawing the full body and clearing drawings. The match uses Contains, so a
                 // side button name containing "Full_Body_Button" counts.
@@ -435,7 +435,7 @@ public class ButtonLogic : MonoBehaviour
                     {
 
 
-                        b.gameObject.GetComponent<Image>().color = colorB;
+                        b.gameObject.GetComponent<Image>().color = pressedColor;
                         b.gameObject.GetComponentInChildren<Text>().color = Color.white;
                         sideButtonState[i] = true;
                     }
@@ -443,7 +443,7 @@ public class ButtonLogic : MonoBehaviour
                     {
                         ClearDraw();
                         regionLogic.DrawFullBody();
-                        sidePanelButtons[i].gameObject.GetComponent<Image>().color = colorA;
+                        sidePanelButtons[i].gameObject.GetComponent<Image>().color = unpressedColor;
                         sidePanelButtons[i].gameObject.GetComponentInChildren<Text>().color = Color.black;
                         sideButtonState[i] = false;
                     }
@@ -506,29 +506,29 @@ public class ButtonLogic : MonoBehaviour
                     ChangeDrawButton();
                 }
                 //sets colors and order on the buttons in scene
-                ColorUtility.TryParseHtmlString("#A793B2", out colorA);
-                ColorUtility.TryParseHtmlString("#423C55", out colorB);
+                ColorUtility.TryParseHtmlString("#A793B2", out unpressedColor);
+                ColorUtility.TryParseHtmlString("#423C55", out pressedColor);
                 for (int i = 0; i < sidePanelButtons.Length; i++)
                 {
                     if (sidePanelButtons[i].name.Contains(b.name) && sideButtonState[i] == false)
                     {
 
 
-                        b.gameObject.GetComponent<Image>().color = colorB;
+                        b.gameObject.GetComponent<Image>().color = pressedColor;
                         b.gameObject.GetComponentInChildren<Text>().color = Color.white;
                         sideButtonState[i] = true;
                     }
                     //pushes other buttons off screen
                     if (sidePanelButtons[i].name.Contains("Full_Body_Button") && sideButtonState[i] == true)
                     {
-                        sidePanelButtons[i].gameObject.GetComponent<Image>().color = colorA;
+                        sidePanelButtons[i].gameObject.GetComponent<Image>().color = unpressedColor;
                         sidePanelButtons[i].gameObject.GetComponentInChildren<Text>().color = Color.black;
                         sideButtonState[i] = false;
                         moveButtonsBack = true;
                     }
-                    // Replaces colorA mid-loop. From the second iteration on, the Full_Body_Button
-                    // reset uses this colour, not the first one.
-                    ColorUtility.TryParseHtmlString("#6cb7ce", out colorA);
+                    // Replaces unpressedColor mid-loop. From the second iteration on, the
+                    // Full_Body_Button reset uses this colour, not the first one.
+                    ColorUtility.TryParseHtmlString("#6cb7ce", out unpressedColor);
                     // An open Layers panel is closed through its own click handler, so its state
                     // and slide flags stay consistent.
                     if (sidePanelButtons[i].name.Contains("Layers_Button") && sideButtonState[i] == true)
@@ -554,8 +554,8 @@ public class ButtonLogic : MonoBehaviour
                     sidePanelButtons[3].onClick.Invoke();
                 }
                 //sets colors and order on the buttons in scene
-                ColorUtility.TryParseHtmlString("#6cb7ce", out colorA);
-                ColorUtility.TryParseHtmlString("#204a4f", out colorB);
+                ColorUtility.TryParseHtmlString("#6cb7ce", out unpressedColor);
+                ColorUtility.TryParseHtmlString("#204a4f", out pressedColor);
                 for (int i = 0; i < sidePanelButtons.Length; i++)
                 {
                     if (sidePanelButtons[i].name.Contains(b.name))
@@ -563,7 +563,7 @@ public class ButtonLogic : MonoBehaviour
                         if (sideButtonState[i] == false)
                         {
                             print(currentScreen);
-                            b.gameObject.GetComponent<Image>().color = colorB;
+                            b.gameObject.GetComponent<Image>().color = pressedColor;
                             sideButtonState[i] = true;
                             // Cancels any slide back still running before starting the slide out,
                             // because the paired flags share one settle tracker.
@@ -605,7 +605,7 @@ public class ButtonLogic : MonoBehaviour
                         else
                         {
                             print(currentScreen);
-                            b.gameObject.GetComponent<Image>().color = colorA;
+                            b.gameObject.GetComponent<Image>().color = unpressedColor;
                             sideButtonState[i] = false;
                             moveBottomPanel = false;
                             regionLogic.MoveThoraxLayerButtons = false;
@@ -649,8 +649,8 @@ public class ButtonLogic : MonoBehaviour
 
             //The Draw_Button
             case "Draw_Button":
-                ColorUtility.TryParseHtmlString("#6cb7ce", out colorA);
-                ColorUtility.TryParseHtmlString("#204a4f", out colorB);
+                ColorUtility.TryParseHtmlString("#6cb7ce", out unpressedColor);
+                ColorUtility.TryParseHtmlString("#204a4f", out pressedColor);
                     //checks if layers is active and closes if it is
                     if (sideButtonState[2])
                     {
@@ -666,7 +666,7 @@ public class ButtonLogic : MonoBehaviour
                                 // Update returns it to the bottom buttons after the tool slides
                                 // back.
                                 saveBtn.transform.parent = drawTool.transform;
-                                b.gameObject.GetComponent<Image>().color = colorB;
+                                b.gameObject.GetComponent<Image>().color = pressedColor;
                                 sideButtonState[i] = true;
                                 moveDrawBack = false;
                                 moveDraw = true;
@@ -677,7 +677,7 @@ public class ButtonLogic : MonoBehaviour
                             }
                             else
                             {
-                                b.gameObject.GetComponent<Image>().color = colorA;
+                                b.gameObject.GetComponent<Image>().color = unpressedColor;
                                 sideButtonState[i] = false;
                                 moveDraw = false;
                                 moveDrawBack = true;
@@ -1323,15 +1323,15 @@ public class ButtonLogic : MonoBehaviour
 
     public void ChangeDrawButton()//Changes the drawbutton to the correct state
     {
-        ColorUtility.TryParseHtmlString("#6cb7ce", out colorA);
-        ColorUtility.TryParseHtmlString("#204a4f", out colorB);
+        ColorUtility.TryParseHtmlString("#6cb7ce", out unpressedColor);
+        ColorUtility.TryParseHtmlString("#204a4f", out pressedColor);
 
             for(int i = 0; i < sidePanelButtons.Length; i++)
             {
                 if(sidePanelButtons[i].name.Contains("Draw_Button") && sideButtonState[i] == true)
                 {
-                    sidePanelButtons[i].gameObject.GetComponent<Image>().color = colorB;
-                    sidePanelButtons[i].gameObject.GetComponent<Image>().color = colorA;
+                    sidePanelButtons[i].gameObject.GetComponent<Image>().color = pressedColor;
+                    sidePanelButtons[i].gameObject.GetComponent<Image>().color = unpressedColor;
                 }
             }
     }
