@@ -134,10 +134,10 @@ public class Draw : MonoBehaviour {
                     // once. Its sibling index sets where strokes render among the UI children.
                     if (GameObject.Find("VectorCanvas") && firstTime)
                     {
-                        GameObject a = GameObject.Find("VectorCanvas");
+                        GameObject vectorCanvas = GameObject.Find("VectorCanvas");
 
-                        a.transform.SetParent(myCanvas);
-                        a.transform.SetSiblingIndex(4);
+                        vectorCanvas.transform.SetParent(myCanvas);
+                        vectorCanvas.transform.SetSiblingIndex(4);
 
                         firstTime = false;
                     }
@@ -197,9 +197,9 @@ public class Draw : MonoBehaviour {
 		}
 	}
 
-    public void EnableDraw(bool trueFalse)
+    public void EnableDraw(bool enable)
     {
-        DrawingEnabled = trueFalse;
+        DrawingEnabled = enable;
     }
 
     public void SetLineColor(Color chosenColor)
